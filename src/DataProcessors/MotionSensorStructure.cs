@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FileViewer.Constants;
 using static FileViewer.Extensions;
 
 namespace FileViewer.DataProcessors
@@ -76,7 +77,7 @@ namespace FileViewer.DataProcessors
             int firstTimestamp = timestamps[0];
             // Timestamps below the first one are taken to have wrapped past midnight, so a day is
             // added to keep them ascending.
-            timestamps = timestamps.ConvertAll(x => ((x >= firstTimestamp) ? x : (x = x + EventViewHelper.MS_IN_DAY)));
+            timestamps = timestamps.ConvertAll(x => ((x >= firstTimestamp) ? x : (x = x + ConstantValues.MotionSensor.NumberOfMsInDay)));
             for (int i = 0; i < timestamps.Count; i++)
             {
                 if (timestamps[i] - firstTimestamp > requestedTimeSinceFirstTimestampInMs)

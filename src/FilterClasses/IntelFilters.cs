@@ -35,7 +35,8 @@ namespace FileViewer.FilterClasses
         /// Setting up IIR Filter function
         /// </summary>
         /// <param name="coefficients">Filter coefficients.  Should look like:  
-        /// [bo_1 b1_1 b2_1 1 -a1_1 -a2_1 bo_2 b1_2 b2_2 1 -a1_2 -a2_2 ... bo_n b1_n b2_n 1 -an_1 -an_2]</param>
+        /// [b0_1 b1_1 b2_1 a0_1 a1_1 a2_1 ... b0_n b1_n b2_n a0_n a1_n a2_n], the numerator and
+        /// denominator of each section</param>
         /// <param name="numberOfCascades"> Number of sections of second order polynomials</param>
         public void SetUpIntelFilter(double[] coefficients, int numberOfCascades)
         {

@@ -9,13 +9,11 @@ namespace FileViewer.Models
     /// Buffer sizes for chunked filtering are capped at MaximumValue, and changes to data presence
     /// raise PropertyChanged.
     /// </summary>
-    class AdvancedSettingsModel : IAdvancedSettingsModel, INotifyPropertyChanged
+    class AdvancedSettingsModel : NotifyingModel, IAdvancedSettingsModel
     {
         private int continuousFilterBuffer, spikeFilterBuffer, audioFilterBuffer;
         private bool isContinuousDataPresent, isAudioDataPresent;
         public const int MaximumValue = 32000;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         // This is used to buffer the filter that scrolls through the data.
         // If the range is 100, the filter will begin at the start of the range - 100 and continue
@@ -100,25 +98,6 @@ namespace FileViewer.Models
             AudioFilterBuffer = 100;
             IsContinuousDataPresent = false;
             IsAudioDataPresent = false;
-        }
-
-        protected virtual void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-        /// <summary>
-        /// Returns false and does not notify when the value is unchanged, which avoids needless
-        /// update loops in bound views.
-        /// </summary>
-        protected bool SetField<T>(ref T field, T value, string propertyName)
-        {
-            if(EqualityComparer<T>.Default.Equals(field, value))
-            {
-                return false;
-            }
-            field = value;
-            OnPropertyChanged(propertyName);
-            return true;
         }
     }
 }

@@ -306,12 +306,10 @@ namespace FileViewer.Models
                         // them would duplicate them on import.
                         if (!filter.FilterName.Equals("Default") && !filter.FilterName.Equals("None"))
                         {
-                            string filterTypeString = filter.GetType().ToString();
-                            // The short class name is written, so ImportFilterCollection parses it
-                            // into FilterType. This only works where the class name matches an
-                            // enum name, such as Butterworth; for Chebyshev1 or Elliptic1 that
-                            // parse fails.
-                            string filterType = filterTypeString.Substring(filterTypeString.LastIndexOf('.') + 1);
+                            // The FilterType name of the class is written, so ImportFilterCollection
+                            // parses it back into the same type.
+                            string filterType = (filter is Chebyshev1 ? FilterType.ChebyshevI : filter is Chebyshev2 ? FilterType.ChebyshevII
+                                : filter is Elliptic1 ? FilterType.Elliptic : filter is Bessel1 ? FilterType.Bessel : FilterType.Butterworth).ToString();
                             // Values are reset for every filter so parameters from one filter type
                             // do not leak into the next.
                             passbandripple = stopbandattenuation = rolloff = 0;

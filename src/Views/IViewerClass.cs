@@ -49,5 +49,10 @@ namespace FileViewer.Views
         /// Attaches Paint custom method to newly created YAxis view
         /// </summary>
         void YAxisView_Paint (object sender, PaintEventArgs e); 
+
+        /// <summary>
+        /// Redraws the viewer and its axes.
+        /// </summary>
+        void Refresh();
     }
 }

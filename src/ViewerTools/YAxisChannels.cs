@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace FileViewer.ViewerTools
+{
+    /// <summary>
+    /// One band a channel, stacked from the top: each labelled with its channel number and the
+    /// range at its edges.
+    /// </summary>
+    public class YAxisChannels : YAxis
+    {
+        public List<int> Channels { get; private set; } = new List<int>();
+        public float BandFraction { get; private set; } = 1;
+        public float OffsetFraction { get; private set; }
+
+        public void SetChannels(List<int> channels, float heightInPercent, float offsetInPercent)
+        {
+            Channels = channels;
+            BandFraction = heightInPercent / 100f;
+            OffsetFraction = offsetInPercent / 100f;
+        }
+
+        /// <summary>
+        /// Where a value of the channel in band i stands, from 0 at the top to 1 at the bottom.
+        /// </summary>
+        public float ToFraction(int band, float value) => OffsetFraction + (band + ToFraction(value)) * BandFraction;
+
+        public override IEnumerable<(string Label, float Fraction)> Labels =>
+            Channels.SelectMany((channel, band) => new[]
+            {
+                (MaxValue.ToString("F" + ScaleExponent), OffsetFraction + (band + 0.05f) * BandFraction),
+                ("Ch " + channel, OffsetFraction + (band + 0.5f) * BandFraction),
+            });
+    }
+}

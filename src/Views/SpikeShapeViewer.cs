@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using FileViewer.Models;
+using FileViewer.ViewerTools;
+
+namespace FileViewer.Views
+{
+    /// <summary>
+    /// The waveforms of the spikes of each channel in view overlaid in a cell of their own, with the
+    /// threshold drawn across each cell.
+    /// </summary>
+    public class SpikeShapeViewer : ChannelViewer, ISpikeShapeView
+    {
+        private List<List<Spike>> spikes = new List<List<Spike>>();
+        private double thresholdInUV;
+
+        public Action<object, EventArgs> OnFormResize { get; set; }
+
+        public SpikeShapeViewer() : base("Spike shapes")
+        {
+            Resize += (sender, e) => OnFormResize?.Invoke(sender, e);
+        }
+
+        /// <summary>
+        /// Takes the spikes, the voltage range in uV and the threshold in uV.
+        /// </summary>
+        public void UpdateDataInView(List<List<Spike>> neuralSpikes, float maxVoltage, double threshold)
+        {
+            spikes = neuralSpikes;
+            thresholdInUV = threshold;
+            YAxis.UpdateYAxis(maxVoltage, YAxisView.Width, YAxisView.Height, 0);
+            RedrawAll();
+        }
+
+        protected override void DrawData(Graphics graphics, Rectangle area)
+        {
+            var columns = (int)Math.Ceiling(Math.Sqrt(ListOfChannelsInView.Count));
+            if (columns == 0) return;
+            var rows = (int)Math.Ceiling(ListOfChannelsInView.Count / (float)columns);
+            var cell = new SizeF(area.Width / (float)columns, area.Height / (float)rows);
+            for (int index = 0; index < ListOfChannelsInView.Count; index++)
+            {
+                var channel = ListOfChannelsInView[index];
+                var origin = new PointF(index % columns * cell.Width, index / columns * cell.Height);
+                graphics.DrawRectangle(Pens.LightGray, origin.X, origin.Y, cell.Width - 1, cell.Height - 1);
+                graphics.DrawString("Ch " + channel, SystemFonts.DefaultFont, Brushes.Black, origin);
+                var thresholdY = origin.Y + YAxis.ToFraction((float)thresholdInUV) * cell.Height;
+                graphics.DrawLine(Pens.Red, origin.X, thresholdY, origin.X + cell.Width, thresholdY);
+                if (channel - 1 >= spikes.Count) continue;
+                using (var pen = new Pen(ChannelColor(channel)))
+                    foreach (var spike in spikes[channel - 1])
+                    {
+                        var points = new PointF[spike.Waveform.Length];
+                        var width = Math.Max(spike.Waveform.Length - 1, 1f);
+                        for (int i = 0; i < points.Length; i++)
+                            points[i] = new PointF(origin.X + i / width * cell.Width, origin.Y + YAxis.ToFraction(spike.Waveform[i]) * cell.Height);
+                        if (points.Length > 1) graphics.DrawLines(pen, points);
+                    }
+            }
+        }
+    }
+}
