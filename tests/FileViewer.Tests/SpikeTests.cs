@@ -1,0 +1,58 @@
+using System.Linq;
+using FileViewer.Models;
+using System.Collections.Generic;
+using Xunit;
+
+namespace FileViewer.Tests
+{
+    public class SpikeTests
+    {
+        /// <summary>
+        /// A -400 uV spike of 1 ms every 100 ms, starting at 50 ms.
+        /// </summary>
+        private static short Spikes(long n, int column)
+        {
+            var phase = (n + 1600) % 3200;
+            return (short)(phase < 32 ? -2000 * (1 - System.Math.Abs(phase - 16) / 16.0) : 0);
+        }
+
+        [Fact]
+        public void LoadedRecordingShowsOneSpikeAChannelEvery100Ms()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "LPMouse8", 8, 1, Spikes);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                var spikes = processor.SpikeModel.NeuralSpikes;
+                Assert.Equal(8, spikes.Count);
+                Assert.All(spikes, channel => Assert.Equal(Enumerable.Range(0, 10).Select(i => 0.05 + 0.1 * i + 0.0003), channel.Select(spike => (double)spike.TimeInS), new ToleranceComparer(0.0003)));
+
+                processor.ControllerModel.Threshold = -600;
+                Assert.All(processor.SpikeModel.NeuralSpikes, Assert.Empty);
+            }
+        }
+
+        [Fact]
+        public void DetectCountsEachCrossingOnceThanksToTheHysteresis()
+        {
+            // Two spikes; the first wobbles back over the threshold by less than the hysteresis.
+            var data = new float[100];
+            data[20] = -300; data[21] = -190; data[22] = -250; data[23] = 0;
+            data[60] = -400;
+
+            var crossings = SpikeModel.Detect(data, 0, data.Length, -200, 20, 2, 3);
+
+            Assert.Equal(new[] { 20, 60 }, crossings.Select(crossing => crossing.Index));
+            Assert.Equal(new float[] { 0, 0, -300, -190, -250, 0 }, crossings[0].Waveform);
+            Assert.Equal(2, crossings[0].CrossingIndex);
+        }
+    
+        private class ToleranceComparer : IEqualityComparer<double>
+        {
+            private readonly double tolerance;
+            public ToleranceComparer(double tolerance) => this.tolerance = tolerance;
+            public bool Equals(double x, double y) => System.Math.Abs(x - y) <= tolerance;
+            public int GetHashCode(double value) => 0;
+        }
+    }
+}
