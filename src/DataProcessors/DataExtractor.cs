@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FileViewer.Constants;
 
 namespace FileViewer.DataProcessors
 {
@@ -117,6 +118,10 @@ namespace FileViewer.DataProcessors
             // Each block begins with the two-value marker, and the indices found are in shorts,
             // not bytes.
             dataIndices = shortMotionSensorColumn.FindSubarray(headerIdentifier);
+            // A record cut off by the end of the data in memory is left out: its header or one of
+            // its three sensors' data (start at offsets 2-4, count at 6-8) would run past the end.
+            dataIndices.RemoveAll(index => index + ConstantValues.MotionSensor.TimestampOffset + 2 > shortMotionSensorColumn.Length
+                || Enumerable.Range(2, 3).Any(k => index + shortMotionSensorColumn[index + k] + shortMotionSensorColumn[index + k + 4] > shortMotionSensorColumn.Length));
 
             if (dataIndices.Count() == 0) throw new BlockIdentifiersNotFoundException("Incorrect file format - no blocks found");
 

@@ -43,6 +43,14 @@ namespace FileViewer.DataProcessors
             return result;
         }
 
+        /// <summary>
+        /// Start indices of the records that begin with marker and end inside the data: a record
+        /// cut off by the end of the data in memory is left out. dataSize gives the bytes that
+        /// follow a record's header of headerSize bytes, from its start index.
+        /// </summary>
+        private static List<int> FindWholeRecords(byte[] bytes, byte[] marker, int headerSize, Func<int, long> dataSize) =>
+            FindSubarray(bytes, marker).FindAll(start => start + headerSize <= bytes.Length && start + headerSize + dataSize(start) <= bytes.Length);
+
         #region Thermistor
 
         /// <summary>
@@ -62,7 +70,8 @@ namespace FileViewer.DataProcessors
 
             // Every thermistor block begins with this marker; the period is read from the first
             // block only and assumed to hold for the whole buffer.
-            var blockStartIndices = FindSubarray(thermistorBytes, NewFileFormat.Thermistor.ConstId);
+            var blockStartIndices = FindWholeRecords(thermistorBytes, NewFileFormat.Thermistor.ConstId, NewFileFormat.Thermistor.ThermistorDataPosition,
+                start => BitConverter.ToUInt32(thermistorBytes, start + NewFileFormat.Thermistor.DataCountPosition));
 
             var periodMsInt = BitConverter.ToUInt32(thermistorBytes, blockStartIndices[0] + NewFileFormat.Thermistor.PeriodMsPosition);
             // Period in ms turned into Hz, e.g. 250 ms gives 4 Hz. A zero period gives infinity
@@ -269,7 +278,7 @@ namespace FileViewer.DataProcessors
             nullPoints = 0;
             // blockPeriod is in ms, e.g. 40 ms gives 25 Hz.
             float samplingFrequency = 1000f / blockPeriod;
-            var blockStartIndices = FindSubarray(altimeterBytes, NewFileFormat.Altimeter.ConstId);
+            var blockStartIndices = FindWholeRecords(altimeterBytes, NewFileFormat.Altimeter.ConstId, NewFileFormat.Altimeter.AltimeterHeaderSizeInBytes, start => sizeof(uint));
             var timeStampsToAdd = new List<uint>(altimeterBytes.Length);
             var dataToAdd = new List<float>(altimeterBytes.Length);
 
@@ -394,7 +403,8 @@ namespace FileViewer.DataProcessors
         public List<List<List<int>>> ExtractMultipleMagnetometerData(byte[] multipleMagnetometerBytes, out int nullPoints, float startTimeInS, float timeSpanInS, int[] startTimeOfDataInMs, int firstFileInMemory)
         {
             var result = new List<List<List<int>>>(NewFileFormat.MultipleMagnetometer.NumberOfSensors);
-            var blockStartIndices = FindSubarray(multipleMagnetometerBytes, NewFileFormat.MultipleMagnetometer.ConstId);
+            var blockStartIndices = FindWholeRecords(multipleMagnetometerBytes, NewFileFormat.MultipleMagnetometer.ConstId, NewFileFormat.MultipleMagnetometer.HeaderSizeInBytes,
+                start => (long)BitConverter.ToInt32(multipleMagnetometerBytes, start + NewFileFormat.MultipleMagnetometer.NumberOfRecordsIdx) * NewFileFormat.MultipleMagnetometer.NumberOfBytesInRecord);
             nullPoints = 0;
 
             if (blockStartIndices.Count == 0)

@@ -172,6 +172,7 @@ namespace FileViewer.Processors
                 Presenters.Add(ThermistorPresenter = new ThermistorPresenter(ControllerModel, AddViewer(new ThermistorViewer()), ThermistorModel, MainModel));
             }
 
+            DockViewers();
             var files = fileCollection.DataFiles;
             View.SetFilesShown(files[0], files.Length > 1 ? files[files.Length - 1] : "");
             View.SetButtonStatus(true);
@@ -187,8 +188,23 @@ namespace FileViewer.Processors
         private T AddViewer<T>(T viewer) where T : Viewer
         {
             Viewers.Add(viewer);
-            viewer.Show(DockPanel, viewer.DefaultDockState);
             return viewer;
+        }
+
+        /// <summary>
+        /// Docks every viewer where it first opens. The docking theme draws no tabs, so each
+        /// document viewer gets a pane of its own, the panes stacked in equal rows.
+        /// </summary>
+        private void DockViewers()
+        {
+            var documents = Viewers.Where(viewer => viewer.DefaultDockState == DockState.Document).ToList();
+            for (int row = 0; row < documents.Count; row++)
+            {
+                if (row == 0) documents[row].Show(DockPanel, DockState.Document);
+                else documents[row].Show(documents[row - 1].Pane, DockAlignment.Bottom, (documents.Count - row) / (documents.Count - row + 1.0));
+            }
+            foreach (var viewer in Viewers.Except(documents))
+                viewer.RestoreView(DockPanel);
         }
 
         /// <summary>
@@ -402,7 +418,7 @@ namespace FileViewer.Processors
         private void View_RestoreView(object sender, EventArgs e)
         {
             ControllerView.Show(DockPanel, ControllerView.DefaultDockState);
-            Viewers.ForEach(viewer => viewer.RestoreView(DockPanel));
+            DockViewers();
         }
 
         private void View_TakeSnapshot(object sender, EventArgs e) =>
