@@ -1,5 +1,10 @@
+using System;
 using System.Linq;
-using FileViewer.FileParser;
+using System.Reflection;
+using System.Windows.Forms;
+using FileViewer.Views;
+using FileViewer.Views.SettingsForms;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace FileViewer.Tests
@@ -24,6 +29,50 @@ namespace FileViewer.Tests
                 var channel3 = processor.ContinuousDataModel.DataToDisplay[2];
                 Assert.Equal(32000, channel3.Length);
                 Assert.Equal(Enumerable.Range(0, 32000).Select(i => Sample(16 * 32000 + i, 2) * 0.2f), channel3);
+            }
+        }
+    
+        [Fact]
+        public void NewFormatWindowHoldsTheNeuralPartitionOfEachBlock()
+        {
+            var files = TestRecordings.WriteNew(TestRecordings.NewFolder(), LoggerType.MouseLog16, 16, 100, Sample);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                Assert.Equal(0.1f, processor.ControllerModel.FinalTimeInS, 4);
+                var filters = processor.ContinuousDataModel.FilterModel.FiltersToApply;
+                filters[0] = filters[1];
+                processor.ControllerModel.UpdateMultipleProperties(0.02f, 0.05f);
+
+                Assert.Equal(Enumerable.Range(640, 1600).Select(n => Sample(n, 15) * 0.2f), processor.ContinuousDataModel.DataToDisplay[15]);
+            }
+        }
+
+        [Fact]
+        public void ControllerRefusesBadEntriesAndChosenChannelsReachTheView()
+        {
+            var files = TestRecordings.WriteNew(TestRecordings.NewFolder(), LoggerType.MouseLog16, 16, 100, Sample);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                var panel = (DockPanel)typeof(MainForm).GetField("DockPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var controller = panel.Contents.OfType<ControllerView>().Single();
+                var startTimeBox = (TextBox)typeof(ControllerView).GetField("txtStartTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller);
+                foreach (var (entry, shown) in new[] { ("0.05", "0.05"), ("abc", "0.05"), ("0.5", "0.05"), ("-1", "0.05") })
+                {
+                    controller.StartTime = entry;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(startTimeBox, new object[] { EventArgs.Empty });
+                    Assert.Equal(shown, controller.StartTime);
+                }
+                Assert.Equal(0.05f, processor.ControllerModel.StartTime);
+
+                typeof(MainForm).GetMethod("chooseChannelsToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                var selection = Application.OpenForms.OfType<ChannelSelectionView>().Single();
+                selection.ListOfChannelsToDisplay = new[] { 1, 2, 3, 4 }.ToList();
+                ((Button)typeof(ChannelSelectionView).GetField("btnApply", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(selection)).PerformClick();
+
+                Assert.Equal(4, processor.ContinuousDataModel.DataToDisplay.Count);
+                Assert.Equal(new[] { 1, 2, 3, 4 }, processor.Viewers.OfType<ContinuousViewer>().Single().ListOfChannelsInView);
             }
         }
     }
