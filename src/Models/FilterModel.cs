@@ -295,61 +295,68 @@ namespace FileViewer.Models
             fileDialog.FileName = fileName;
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                using (XmlWriter writer = XmlWriter.Create(Path.GetFullPath(fileDialog.FileName)))
-                {
-                    writer.WriteStartElement("Filter_collection");
-                    double passbandripple, stopbandattenuation, rolloff;
-                    for (int filterId = 0; filterId < FiltersAvailable.Count; filterId++)
-                    {
-                        Filter filter = FiltersAvailable[filterId];
-                        // "Default" and "None" are built in and recreated at startup, so saving
-                        // them would duplicate them on import.
-                        if (!filter.FilterName.Equals("Default") && !filter.FilterName.Equals("None"))
-                        {
-                            // The FilterType name of the class is written, so ImportFilterCollection
-                            // parses it back into the same type.
-                            string filterType = (filter is Chebyshev1 ? FilterType.ChebyshevI : filter is Chebyshev2 ? FilterType.ChebyshevII
-                                : filter is Elliptic1 ? FilterType.Elliptic : filter is Bessel1 ? FilterType.Bessel : FilterType.Butterworth).ToString();
-                            // Values are reset for every filter so parameters from one filter type
-                            // do not leak into the next.
-                            passbandripple = stopbandattenuation = rolloff = 0;
-
-                            if (filter is Chebyshev1)
-                            {
-                                passbandripple = ((Chebyshev1)filter).PassBandRipple;
-                            }
-                            else if (filter is Chebyshev2)
-                            {
-                                stopbandattenuation = ((Chebyshev2)filter).StopBandAttenuationDb;
-                            }
-                            else if (filter is Elliptic1)
-                            {
-                                passbandripple = ((Elliptic1)filter).PassBandRipple;
-                                rolloff = ((Elliptic1)filter).RollOff;
-                            }
-
-                            writer.WriteStartElement("Filter");
-                            writer.WriteElementString("Name", filter.FilterName);
-                            writer.WriteElementString("Filter_type", filterType);
-                            writer.WriteElementString("Filter_pass_type", filter.FilterPassType.ToString());
-                            writer.WriteElementString("Order", filter.Order.ToString());
-                            // Numbers are written with the current culture, so a file saved under
-                            // one decimal separator may fail to parse under another.
-                            writer.WriteElementString("Cutoff_frequency", filter.UserRequestedCutoffFrequency.ToString());
-                            writer.WriteElementString("Center_frequency", filter.UserRequestedCenterFrequency.ToString());
-                            writer.WriteElementString("Bandwidth", filter.UserRequestedBandwidth.ToString());
-                            writer.WriteElementString("Passband_Ripple", passbandripple.ToString());
-                            writer.WriteElementString("Stopband_Attenuation", stopbandattenuation.ToString());
-                            writer.WriteElementString("Roll_off", rolloff.ToString());
-                            writer.WriteEndElement();
-                        }
-                    }
-                    writer.WriteEndElement();
-                    writer.WriteEndDocument();
-                }
+                SaveFilterCollection(fileDialog.FileName);
             }
 
             fileDialog.Dispose();
+        }
+        /// <summary>
+        /// Writes the filter collection to the given XML file
+        /// </summary>
+        public void SaveFilterCollection(string fileName)
+        {
+            using (XmlWriter writer = XmlWriter.Create(Path.GetFullPath(fileName)))
+            {
+                writer.WriteStartElement("Filter_collection");
+                double passbandripple, stopbandattenuation, rolloff;
+                for (int filterId = 0; filterId < FiltersAvailable.Count; filterId++)
+                {
+                    Filter filter = FiltersAvailable[filterId];
+                    // "Default" and "None" are built in and recreated at startup, so saving
+                    // them would duplicate them on import.
+                    if (!filter.FilterName.Equals("Default") && !filter.FilterName.Equals("None"))
+                    {
+                        // The FilterType name of the class is written, so ImportFilterCollection
+                        // parses it back into the same type.
+                        string filterType = (filter is Chebyshev1 ? FilterType.ChebyshevI : filter is Chebyshev2 ? FilterType.ChebyshevII
+                            : filter is Elliptic1 ? FilterType.Elliptic : filter is Bessel1 ? FilterType.Bessel : FilterType.Butterworth).ToString();
+                        // Values are reset for every filter so parameters from one filter type
+                        // do not leak into the next.
+                        passbandripple = stopbandattenuation = rolloff = 0;
+
+                        if (filter is Chebyshev1)
+                        {
+                            passbandripple = ((Chebyshev1)filter).PassBandRipple;
+                        }
+                        else if (filter is Chebyshev2)
+                        {
+                            stopbandattenuation = ((Chebyshev2)filter).StopBandAttenuationDb;
+                        }
+                        else if (filter is Elliptic1)
+                        {
+                            passbandripple = ((Elliptic1)filter).PassBandRipple;
+                            rolloff = ((Elliptic1)filter).RollOff;
+                        }
+
+                        writer.WriteStartElement("Filter");
+                        writer.WriteElementString("Name", filter.FilterName);
+                        writer.WriteElementString("Filter_type", filterType);
+                        writer.WriteElementString("Filter_pass_type", filter.FilterPassType.ToString());
+                        writer.WriteElementString("Order", filter.Order.ToString());
+                        // Numbers are written with the current culture, so a file saved under
+                        // one decimal separator may fail to parse under another.
+                        writer.WriteElementString("Cutoff_frequency", filter.UserRequestedCutoffFrequency.ToString());
+                        writer.WriteElementString("Center_frequency", filter.UserRequestedCenterFrequency.ToString());
+                        writer.WriteElementString("Bandwidth", filter.UserRequestedBandwidth.ToString());
+                        writer.WriteElementString("Passband_Ripple", passbandripple.ToString());
+                        writer.WriteElementString("Stopband_Attenuation", stopbandattenuation.ToString());
+                        writer.WriteElementString("Roll_off", rolloff.ToString());
+                        writer.WriteEndElement();
+                    }
+                }
+                writer.WriteEndElement();
+                writer.WriteEndDocument();
+            }
         }
         /// <summary>
         /// Imports a filter collection by reading the XML of a saved FilterCollection
@@ -359,7 +366,16 @@ namespace FileViewer.Models
         {
             OpenFileDialog selectFileDialog = new OpenFileDialog();
             selectFileDialog.Filter = "XML Files|*.xml";
-
+            if (selectFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                ImportFilterCollection(samplingFrequency, selectFileDialog.FileName);
+            }
+        }
+        /// <summary>
+        /// Imports the filter collection of the given XML file
+        /// </summary>
+        public void ImportFilterCollection(double samplingFrequency, string fileName)
+        {
             // Parse state is shared across the Filter elements. A field a later filter omits keeps
             // the previous filter's value.
             Filter filter = null;
@@ -370,223 +386,220 @@ namespace FileViewer.Models
             double cutoffFrequency = 0, centerFrequency = 0, bandwidth = 0, passbandripple = 0, stopbandattenuation = 0, rolloff = 0;
             bool isEventArgsValid = true;
 
-            if (selectFileDialog.ShowDialog() == DialogResult.OK)
+            using (XmlReader reader = XmlReader.Create(Path.GetFullPath(fileName)))
             {
-                using (XmlReader reader = XmlReader.Create(Path.GetFullPath(selectFileDialog.FileName)))
+                while (reader.Read())
                 {
-                    while (reader.Read())
+                    if (reader.IsStartElement())
                     {
-                        if (reader.IsStartElement())
+                        switch(reader.Name)
                         {
-                            switch(reader.Name)
-                            {
-                                case "Filter_collection":
-                                    break;
-                                case "Filter":
-                                    filter = null;
-                                    break;
-                                case "Name":
-                                    string tempName = reader.ReadString();
+                            case "Filter_collection":
+                                break;
+                            case "Filter":
+                                filter = null;
+                                break;
+                            case "Name":
+                                string tempName = reader.ReadString();
 
-                                    //If a filter already contains the same name then add characters to make it unique
-                                    if (FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0)
-                                        tempName = FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0 ? tempName + "1" : tempName;
+                                //If a filter already contains the same name then add characters to make it unique
+                                if (FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0)
+                                    tempName = FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0 ? tempName + "1" : tempName;
 
-                                    // The last character is replaced by 2, 3 and so on until the
-                                    // name is unique. Example: "Low" becomes "Low1", then "Low2".
-                                    // Past 9 only one digit is replaced, so "Low9" becomes
-                                    // "Low910".
-                                    int duplicateExtension = 2;
-                                    while (FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0)
-                                    {
-                                        tempName = tempName.Remove(tempName.Length - 1, 1) + duplicateExtension.ToString();
-                                        duplicateExtension++;
-                                    }
-                                    
-                                    filterName = tempName;
-                                    // Validity resets at each Name element, so Name must come
-                                    // before the other fields of a filter or earlier errors are
-                                    // lost.
-                                    isEventArgsValid = true;
-                                    break;
-                                case "Filter_type":
-                                    string filtTypeString = reader.ReadString();
+                                // The last character is replaced by 2, 3 and so on until the
+                                // name is unique. Example: "Low" becomes "Low1", then "Low2".
+                                // Past 9 only one digit is replaced, so "Low9" becomes
+                                // "Low910".
+                                int duplicateExtension = 2;
+                                while (FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0)
+                                {
+                                    tempName = tempName.Remove(tempName.Length - 1, 1) + duplicateExtension.ToString();
+                                    duplicateExtension++;
+                                }
+                                
+                                filterName = tempName;
+                                // Validity resets at each Name element, so Name must come
+                                // before the other fields of a filter or earlier errors are
+                                // lost.
+                                isEventArgsValid = true;
+                                break;
+                            case "Filter_type":
+                                string filtTypeString = reader.ReadString();
 
-                                    if (!Enum.TryParse(filtTypeString, out filterType))
-                                    {
-                                        InvalidFilterMessage(filterName, filtTypeString, "Filter type");
-                                        isEventArgsValid = false;
-                                    }
-                                    break;
-                                case "Filter_pass_type":
-                                    string filtPassTypeString = reader.ReadString();
+                                if (!Enum.TryParse(filtTypeString, out filterType))
+                                {
+                                    InvalidFilterMessage(filterName, filtTypeString, "Filter type");
+                                    isEventArgsValid = false;
+                                }
+                                break;
+                            case "Filter_pass_type":
+                                string filtPassTypeString = reader.ReadString();
 
-                                    if (!Enum.TryParse(filtPassTypeString, out filterPassType))
-                                    {
-                                        InvalidFilterMessage(filterName, filtPassTypeString, "Filter pass type");
-                                        isEventArgsValid = false;
-                                    }
-                                    break;
-                                case "Order":
-                                    string orderString = reader.ReadString();
-                                    int tempOrderA;
+                                if (!Enum.TryParse(filtPassTypeString, out filterPassType))
+                                {
+                                    InvalidFilterMessage(filterName, filtPassTypeString, "Filter pass type");
+                                    isEventArgsValid = false;
+                                }
+                                break;
+                            case "Order":
+                                string orderString = reader.ReadString();
+                                int tempOrderA;
 
-                                    if (int.TryParse(orderString, out tempOrderA))
+                                if (int.TryParse(orderString, out tempOrderA))
+                                {
+                                    // Only even orders from 2 to 12 are accepted.
+                                    switch(tempOrderA)
                                     {
-                                        // Only even orders from 2 to 12 are accepted.
-                                        switch(tempOrderA)
-                                        {
-                                            case 2:
-                                            case 4:
-                                            case 6:
-                                            case 8:
-                                            case 10:
-                                            case 12:
-                                                order = tempOrderA;
-                                                break;
-                                            default:
-                                                InvalidFilterMessage(filterName, orderString, "Order");
-                                                isEventArgsValid = false;
-                                                break;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        InvalidFilterMessage(filterName, orderString, "Order");
-                                        isEventArgsValid = false;
-                                    }
-                                    break;
-                                case "Cutoff_frequency":
-                                    string cutoffFreqString = reader.ReadString();
-                                    double tempCutoffB;
-                                    bool nextTry = double.TryParse(cutoffFreqString, out tempCutoffB);
-
-                                    // Cutoff checks depend on the pass type read earlier in the
-                                    // element, so Filter_pass_type must come before
-                                    // Cutoff_frequency. Band types skip the cutoff check and keep
-                                    // the old value.
-                                    switch(filterPassType)
-                                    {
-                                        case FilterPassType.LowPass:
-                                            // Low pass allows from 1 Hz up to 80% of Nyquist. High
-                                            // pass only has a lower bound.
-                                            if (nextTry && tempCutoffB >= HighPassMinimumCutoff && tempCutoffB <= MaximumPercentOfNyquist * samplingFrequency / 2)
-                                                cutoffFrequency = tempCutoffB;
-                                            else
-                                            {
-                                                InvalidFilterMessage(filterName, cutoffFreqString, "Cutoff frequency");
-                                                isEventArgsValid = false;
-                                            }
+                                        case 2:
+                                        case 4:
+                                        case 6:
+                                        case 8:
+                                        case 10:
+                                        case 12:
+                                            order = tempOrderA;
                                             break;
-                                        case FilterPassType.HighPass:
-                                            if (nextTry && tempCutoffB >= HighPassMinimumCutoff)
-                                                cutoffFrequency = tempCutoffB;
-                                            else
-                                            {
-                                                InvalidFilterMessage(filterName, cutoffFreqString, "Cutoff frequency");
-                                                isEventArgsValid = false;
-                                            }
+                                        default:
+                                            InvalidFilterMessage(filterName, orderString, "Order");
+                                            isEventArgsValid = false;
                                             break;
                                     }
-                                    break;
-                                case "Center_frequency":
-                                    string centerFreqString = reader.ReadString();
-                                    double tempCenter;
-                                    nextTry = double.TryParse(centerFreqString, out tempCenter);
-                                    if (filterPassType == FilterPassType.BandPass || filterPassType == FilterPassType.BandStop)
-                                    {
-                                        if (nextTry && tempCenter >= HighPassMinimumCutoff 
-                                            && tempCenter <= MaximumPercentOfNyquist * samplingFrequency / 2)
-                                            centerFrequency = tempCenter;
-                                        else
-                                        {
-                                            InvalidFilterMessage(filterName, centerFreqString, "Center frequency");
-                                            isEventArgsValid = false;
-                                        }
-                                    }
-                                    break;
-                                case "Bandwidth":
-                                    string bandwidthString = reader.ReadString();
-                                    double tempBandwidth;
-                                    nextTry = double.TryParse(bandwidthString, out tempBandwidth);
-                                    if (filterPassType == FilterPassType.BandPass || filterPassType == FilterPassType.BandStop)
-                                    {
-                                        // The whole band must lie within 1 Hz and the Nyquist
-                                        // limit, using the centre frequency read before it.
-                                        // Example: centre 100 and bandwidth 50 need 75 >= 1 and
-                                        // 125 <= 0.4 * fs.
-                                        if (nextTry && tempBandwidth > 0 && centerFrequency - tempBandwidth / 2 >= HighPassMinimumCutoff
-                                            && centerFrequency + tempBandwidth / 2 <= MaximumPercentOfNyquist * samplingFrequency / 2)
+                                }
+                                else
+                                {
+                                    InvalidFilterMessage(filterName, orderString, "Order");
+                                    isEventArgsValid = false;
+                                }
+                                break;
+                            case "Cutoff_frequency":
+                                string cutoffFreqString = reader.ReadString();
+                                double tempCutoffB;
+                                bool nextTry = double.TryParse(cutoffFreqString, out tempCutoffB);
 
-                                            bandwidth = tempBandwidth;
+                                // Cutoff checks depend on the pass type read earlier in the
+                                // element, so Filter_pass_type must come before
+                                // Cutoff_frequency. Band types skip the cutoff check and keep
+                                // the old value.
+                                switch(filterPassType)
+                                {
+                                    case FilterPassType.LowPass:
+                                        // Low pass allows from 1 Hz up to 80% of Nyquist. High
+                                        // pass only has a lower bound.
+                                        if (nextTry && tempCutoffB >= HighPassMinimumCutoff && tempCutoffB <= MaximumPercentOfNyquist * samplingFrequency / 2)
+                                            cutoffFrequency = tempCutoffB;
                                         else
                                         {
-                                            InvalidFilterMessage(filterName, bandwidthString, "Bandwidth");
+                                            InvalidFilterMessage(filterName, cutoffFreqString, "Cutoff frequency");
                                             isEventArgsValid = false;
                                         }
-                                    }
-                                    break;
-                                case "Passband_Ripple":
-                                    string passbandrippleString = reader.ReadString();
-                                    double tempPassband;
-                                    nextTry = double.TryParse(passbandrippleString, out tempPassband);
-                                    if (filterType == FilterType.ChebyshevI || filterType == FilterType.Elliptic)
-                                    {
-                                        if (nextTry && tempPassband > 0)
-                                            passbandripple = tempPassband;
+                                        break;
+                                    case FilterPassType.HighPass:
+                                        if (nextTry && tempCutoffB >= HighPassMinimumCutoff)
+                                            cutoffFrequency = tempCutoffB;
                                         else
                                         {
-                                            InvalidFilterMessage(filterName, passbandrippleString, "Passband ripple");
+                                            InvalidFilterMessage(filterName, cutoffFreqString, "Cutoff frequency");
                                             isEventArgsValid = false;
                                         }
-                                    }
-                                    break;
-                                case "Stopband_Attenuation":
-                                    string stopbandatString = reader.ReadString();
-                                    double tempStop;
-                                    nextTry = double.TryParse(stopbandatString, out tempStop);
-                                    if (filterType == FilterType.ChebyshevII)
-                                    {
-                                        if (nextTry && tempStop > 0)
-                                            stopbandattenuation = tempStop;
-                                        else
-                                        {
-                                            InvalidFilterMessage(filterName, stopbandatString, "Stopband ripple");
-                                            isEventArgsValid = false;
-                                        }
-                                    }
-                                    break;
-                                case "Roll_off":
-                                    string rolloffString = reader.ReadString();
-                                    double tempRolloff;
-                                    nextTry = double.TryParse(rolloffString, out tempRolloff);
-                                    // Roll off is checked for every filter type, not only
-                                    // Elliptic.
-                                    if (nextTry)
-                                    {
-                                            rolloff = tempRolloff;
-                                    }
+                                        break;
+                                }
+                                break;
+                            case "Center_frequency":
+                                string centerFreqString = reader.ReadString();
+                                double tempCenter;
+                                nextTry = double.TryParse(centerFreqString, out tempCenter);
+                                if (filterPassType == FilterPassType.BandPass || filterPassType == FilterPassType.BandStop)
+                                {
+                                    if (nextTry && tempCenter >= HighPassMinimumCutoff 
+                                        && tempCenter <= MaximumPercentOfNyquist * samplingFrequency / 2)
+                                        centerFrequency = tempCenter;
                                     else
                                     {
-                                        InvalidFilterMessage(filterName, rolloffString, "Roll off");
+                                        InvalidFilterMessage(filterName, centerFreqString, "Center frequency");
                                         isEventArgsValid = false;
                                     }
-                                    break;
-                            }
+                                }
+                                break;
+                            case "Bandwidth":
+                                string bandwidthString = reader.ReadString();
+                                double tempBandwidth;
+                                nextTry = double.TryParse(bandwidthString, out tempBandwidth);
+                                if (filterPassType == FilterPassType.BandPass || filterPassType == FilterPassType.BandStop)
+                                {
+                                    // The whole band must lie within 1 Hz and the Nyquist
+                                    // limit, using the centre frequency read before it.
+                                    // Example: centre 100 and bandwidth 50 need 75 >= 1 and
+                                    // 125 <= 0.4 * fs.
+                                    if (nextTry && tempBandwidth > 0 && centerFrequency - tempBandwidth / 2 >= HighPassMinimumCutoff
+                                        && centerFrequency + tempBandwidth / 2 <= MaximumPercentOfNyquist * samplingFrequency / 2)
+
+                                        bandwidth = tempBandwidth;
+                                    else
+                                    {
+                                        InvalidFilterMessage(filterName, bandwidthString, "Bandwidth");
+                                        isEventArgsValid = false;
+                                    }
+                                }
+                                break;
+                            case "Passband_Ripple":
+                                string passbandrippleString = reader.ReadString();
+                                double tempPassband;
+                                nextTry = double.TryParse(passbandrippleString, out tempPassband);
+                                if (filterType == FilterType.ChebyshevI || filterType == FilterType.Elliptic)
+                                {
+                                    if (nextTry && tempPassband > 0)
+                                        passbandripple = tempPassband;
+                                    else
+                                    {
+                                        InvalidFilterMessage(filterName, passbandrippleString, "Passband ripple");
+                                        isEventArgsValid = false;
+                                    }
+                                }
+                                break;
+                            case "Stopband_Attenuation":
+                                string stopbandatString = reader.ReadString();
+                                double tempStop;
+                                nextTry = double.TryParse(stopbandatString, out tempStop);
+                                if (filterType == FilterType.ChebyshevII)
+                                {
+                                    if (nextTry && tempStop > 0)
+                                        stopbandattenuation = tempStop;
+                                    else
+                                    {
+                                        InvalidFilterMessage(filterName, stopbandatString, "Stopband ripple");
+                                        isEventArgsValid = false;
+                                    }
+                                }
+                                break;
+                            case "Roll_off":
+                                string rolloffString = reader.ReadString();
+                                double tempRolloff;
+                                nextTry = double.TryParse(rolloffString, out tempRolloff);
+                                // Roll off is checked for every filter type, not only
+                                // Elliptic.
+                                if (nextTry)
+                                {
+                                        rolloff = tempRolloff;
+                                }
+                                else
+                                {
+                                    InvalidFilterMessage(filterName, rolloffString, "Roll off");
+                                    isEventArgsValid = false;
+                                }
+                                break;
                         }
-                        else if (reader.NodeType == XmlNodeType.EndElement && reader.Name.Equals("Filter"))
+                    }
+                    else if (reader.NodeType == XmlNodeType.EndElement && reader.Name.Equals("Filter"))
+                    {
+                        // An invalid filter is dropped without a message when the element
+                        // closes; InvalidFilterMessage has already reported the bad field.
+                        if (isEventArgsValid)
                         {
-                            // An invalid filter is dropped without a message when the element
-                            // closes; InvalidFilterMessage has already reported the bad field.
-                            if (isEventArgsValid)
-                            {
 
-                                filter = InitializeFilter(new EventArgsCustomFilter(filterName, filterType, filterPassType, order,
-                                    cutoffFrequency, centerFrequency, bandwidth, passbandripple, stopbandattenuation, rolloff));
+                            filter = InitializeFilter(new EventArgsCustomFilter(filterName, filterType, filterPassType, order,
+                                cutoffFrequency, centerFrequency, bandwidth, passbandripple, stopbandattenuation, rolloff));
 
-                                FiltersAvailable.Add(filter);
-                                MultipleFilterPresenter.AddImportedFilterToView(filter.FilterName);
-                            }
+                            FiltersAvailable.Add(filter);
+                            MultipleFilterPresenter.AddImportedFilterToView(filter.FilterName);
                         }
                     }
                 }

@@ -92,6 +92,24 @@ namespace FileViewer.Tests
         }
 
         /// <summary>
+        /// Closes every message box as soon as it is shown, and counts them.
+        /// </summary>
+        public static System.Windows.Forms.Timer CloseMessageBoxes(Action<string> onMessage)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(form => form.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    onMessage(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
         /// Starts the main window with the files on its command line, as the program does, and
         /// returns the processor that the window made.
         /// </summary>
