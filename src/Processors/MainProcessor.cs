@@ -38,7 +38,7 @@ namespace FileViewer.Processors
         private NewFileFormatDataExtractor NewFileFormatDataExtractor { get; } = new NewFileFormatDataExtractor();
 
         internal FileCollectionAttributes FileCollection { get; private set; }
-        private DataPreprocessor DataPreprocessor { get; set; }
+        internal DataPreprocessor DataPreprocessor { get; private set; }
         internal ChannelSelectionModel ChannelSelectionModel { get; private set; }
         internal ContinuousDataModel ContinuousDataModel { get; private set; }
         internal SpikeModel SpikeModel { get; private set; }

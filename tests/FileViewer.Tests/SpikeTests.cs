@@ -1,6 +1,11 @@
 using System.Linq;
 using FileViewer.Models;
+using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using FileViewer.Views;
+using FileViewer.Views.SettingsForms;
 using Xunit;
 
 namespace FileViewer.Tests
@@ -47,6 +52,57 @@ namespace FileViewer.Tests
             Assert.Equal(2, crossings[0].CrossingIndex);
         }
     
+        private static T Control<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static T OpenFromMenu<T>(MainForm form, string menuHandler) where T : Form
+        {
+            typeof(MainForm).GetMethod(menuHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void SpikeSettingsRefuseABadWindowWithAMessageAndTakeAGoodOne()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "LPMouse8", 8, 1, Spikes);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                var messages = new List<string>();
+                foreach (var (pre, post, hysteresis) in new[] { (-1, 1, 20m), (6, 5, 20m), (1, 1, -5m) })
+                {
+                    var view = OpenFromMenu<SpikeParametersView>(form, "settingsToolStripMenuItem_Click");
+                    view.UpdateText(pre, post, (double)hysteresis);
+                    using (TestRecordings.CloseMessageBoxes(messages.Add))
+                        Control<Button>(view, "btnApply").PerformClick();
+                    view.Close();
+                }
+                Assert.Equal(3, messages.Count);
+                Assert.Equal(32 + 32 + 1, processor.SpikeModel.NeuralSpikes[0][0].Waveform.Length);
+
+                var settings = OpenFromMenu<SpikeParametersView>(form, "settingsToolStripMenuItem_Click");
+                settings.UpdateText(1, 2, 20);
+                Control<Button>(settings, "btnApply").PerformClick();
+                Assert.Equal(32 + 64 + 1, processor.SpikeModel.NeuralSpikes[0][0].Waveform.Length);
+            }
+        }
+
+        [Fact]
+        public void AdvancedSettingsCapTheBuffersAndReachTheFiltering()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "LPMouse8", 8, 1, Spikes);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                var view = OpenFromMenu<AdvancedSettingView>(form, "advancedSettingsToolStripMenuItem_Click");
+                view.SetTextValues(50, 40000, 200);
+                Control<Button>(view, "btnApply").PerformClick();
+
+                Assert.Equal(new[] { 32000, 200, 50 }, new[] { processor.DataPreprocessor.ContinuousBufferInPoints, processor.DataPreprocessor.SpikeBufferInPoints, processor.DataPreprocessor.AudioBufferInPoints });
+                Assert.Equal(32000, processor.DataPreprocessor.PreNeuralBuffer);
+            }
+        }
+
         private class ToleranceComparer : IEqualityComparer<double>
         {
             private readonly double tolerance;
