@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FileViewer.Views;
+using Xunit;
+
+namespace FileViewer.Tests
+{
+    public class AudioTests
+    {
+        private static object Member(object owner, string name) =>
+            owner.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(owner)
+            ?? owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static void Click(MainForm form, string handler, object sender) =>
+            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { sender, EventArgs.Empty });
+
+        [Fact]
+        public void PlayHandsTheWindowAtHalfSpeedToThePlayerAndTheButtonComesBack()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "AudioLog1", 1, 1, (n, column) => (short)(n % 1000));
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                form.Show();
+                processor.ControllerModel.UpdateTimeSpan(0.2f);
+                var playSpeed = (ToolStripMenuItem)Member(form, "playSpeedToolStripMenuItem");
+                Click(form, "PlaySpeekChanged_Click", playSpeed.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "1/2"));
+                var play = (ToolStripButton)Member(form, "toolStrip_PlayAudioInView");
+                var clock = Stopwatch.StartNew();
+                Click(form, "toolStrip_PlayAudioInView_Click", play);
+
+                var wave = (Stream)Member(Member(processor, "AudioPlayer"), "WMS");
+                var header = new byte[44];
+                wave.Position = 0;
+                wave.Read(header, 0, header.Length);
+                Assert.Equal(16000, BitConverter.ToInt32(header, 24));
+                Assert.Equal(0.2 * 32000 * 2, BitConverter.ToInt32(header, 40));
+                Assert.False(play.Visible);
+
+                while (!play.Visible && clock.Elapsed.TotalSeconds < 5)
+                    Application.DoEvents();
+                Assert.True(play.Visible);
+                Assert.InRange(clock.Elapsed.TotalSeconds, 0.4, 5);
+            }
+        }
+
+        [Fact]
+        public void AmplifyAudioMultipliesTheSamplesAndClipsThem()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "AudioLog1", 1, 1, (n, column) => 0);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                var bytes = new byte[] { 0x10, 0x00, 0x00, 0x40, 0xF0, 0xFF };
+                Assert.Same(bytes, processor.AudioModel.AmplifyAudio(bytes, 0));
+                Assert.Equal(new byte[] { 0x20, 0x00, 0xFF, 0x7F, 0xE0, 0xFF }, processor.AudioModel.AmplifyAudio(bytes, 2));
+            }
+        }
+    }
+}
