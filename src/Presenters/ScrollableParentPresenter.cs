@@ -67,9 +67,13 @@ namespace FileViewer.Presenters
 
         private void MainModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != nameof(IMainModel.Gridlines)) return;
-            Viewer.Gridlines = MainModel.Gridlines;
-            Viewer.RedrawAll();
+            if (e.PropertyName == nameof(IMainModel.Gridlines)) ShowGridlines(Viewer, MainModel.Gridlines);
+        }
+
+        protected virtual void ShowGridlines(Viewer viewer, bool gridlines)
+        {
+            viewer.Gridlines = gridlines;
+            viewer.RedrawAll();
         }
 
         /// <summary>

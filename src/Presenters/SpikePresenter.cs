@@ -62,6 +62,15 @@ namespace FileViewer.Presenters
 
         protected override void Viewer_OnResize(object sender, EventArgs e) => UpdateDataInView();
 
+        /// <summary>
+        /// The spike shape view follows the grid lines as well.
+        /// </summary>
+        protected override void ShowGridlines(Viewer viewer, bool gridlines)
+        {
+            base.ShowGridlines(viewer, gridlines);
+            base.ShowGridlines((Viewer)ShapeViewer, gridlines);
+        }
+
         internal override void UpdateYAxis() { }
 
         internal void UpdateDataInView()
