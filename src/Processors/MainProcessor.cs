@@ -53,6 +53,12 @@ namespace FileViewer.Processors
         internal List<Viewer> Viewers { get; } = new List<Viewer>();
         private bool isFirstThermistorValueInitialized;
 
+        /// <summary>
+        /// Set as the window starts closing, so the end of playback, which comes on the playback
+        /// thread, no longer updates the window.
+        /// </summary>
+        private volatile bool isClosing;
+
         public MainProcessor(IMainViewer view, DockPanel dockPanel, IControllerView controllerView, IMainModel mainModel)
         {
             View = view;
@@ -432,13 +438,12 @@ namespace FileViewer.Processors
 
         private void AudioPlayer_OnSoundFinished(object sender, EventArgs e)
         {
-            if (View is Control form && (form.IsDisposed || !form.IsHandleCreated)) return;
-            View.UpdateAudioButtonStatus(false);
+            if (!isClosing) View.UpdateAudioButtonStatus(false);
         }
 
         private void View_OnFormClose(object sender, EventArgs e)
         {
-            AudioPlayer.OnSoundFinished -= AudioPlayer_OnSoundFinished;
+            isClosing = true;
             CloseRecording();
             AudioPlayer.DisposeResources();
         }

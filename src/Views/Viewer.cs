@@ -201,6 +201,7 @@ namespace FileViewer.Views
         private void MainView_MouseDown(object sender, MouseEventArgs e)
         {
             Activate();
+            Focus();
             if (e.Button == MouseButtons.Left) dragStartX = dragEndX = e.X;
         }
 
