@@ -117,7 +117,7 @@ namespace FileViewer.Processors
             {
                 fileCollection = FileCollectionAttributes.FromFiles(files);
             }
-            catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException || exception is ArgumentException)
+            catch (Exception exception) when (exception is IOException || exception is InvalidDataException || exception is UnauthorizedAccessException || exception is ArgumentException)
             {
                 MessageBox.Show(exception.Message, "Load Files", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

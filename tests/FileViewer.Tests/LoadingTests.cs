@@ -33,6 +33,24 @@ namespace FileViewer.Tests
         }
     
         [Fact]
+        public void FileOfNeitherFormatGivesAMessageAndLoadsNothing()
+        {
+            var file = System.IO.Path.Combine(TestRecordings.NewFolder(), "notes.txt");
+            System.IO.File.WriteAllText(file, "not a recording");
+            var messages = new System.Collections.Generic.List<string>();
+            using (TestRecordings.CloseMessageBoxes(messages.Add))
+            {
+                var (form, processor) = TestRecordings.Open(file);
+                using (form)
+                {
+                    Assert.Equal(new[] { "Load Files" }, messages);
+                    Assert.Null(processor.FileCollection);
+                    Assert.Empty(processor.Viewers);
+                }
+            }
+        }
+
+        [Fact]
         public void NewFormatWindowHoldsTheNeuralPartitionOfEachBlock()
         {
             var files = TestRecordings.WriteNew(TestRecordings.NewFolder(), LoggerType.MouseLog16, 16, 100, Sample);
