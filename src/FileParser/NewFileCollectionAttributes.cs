@@ -40,7 +40,7 @@ namespace FileViewer.FileParser
             for (int j = 0; j < sortedFiles.Length; j++)
             {
                 var length = new FileInfo(sortedFiles[j]).Length;
-                var header = ReadBytes(sortedFiles[j], j == 0 ? 2 * NewFileFormat.FileHeader.SizeOfHeader : NewFileFormat.FileHeader.SizeOfHeader, 0);
+                var header = ReadBytes(sortedFiles[j], NewFileFormat.FileHeader.SizeOfHeader, 0);
                 if (header.Length < NewFileFormat.FileHeader.SizeOfHeader || BitConverter.ToUInt64(header, NewFileFormat.FileHeader.ConstantIdOffset) != NewFileFormat.FileHeader.ConstantId
                     || (j < sortedFiles.Length - 1 && length != ConstantValues.FileSize))
                     throw new InvalidDataException($"{Path.GetFileName(sortedFiles[j])} is not a file of this recording.");

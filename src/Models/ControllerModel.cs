@@ -14,11 +14,12 @@ namespace FileViewer.Models
         /// </summary>
         public const float LongestTimeSpan = 10f;
         public const float FirstTimeSpan = 1f;
+        public const float ShortestTimeSpan = 0.001f;
 
         private int? singleChannel;
         private string filterInformation;
         private float startTime, timeSpan, threshold, accelerometerScale, gyroscopeScale, magnetometerScale;
-        private int voltageRange, volume, altimeterRange, thermistorRange;
+        private int voltageRange, volume;
         private decimal audioScale;
         private decimal[] multipleMagnetometerScale;
 
@@ -37,15 +38,15 @@ namespace FileViewer.Models
         public float Threshold { get => threshold; set => SetField(ref threshold, value, nameof(Threshold)); }
         public float FinalTimeInS { get; set; }
         public float MaximumTimeSpan { get; set; }
-        public float MinimumTimeSpan => SamplingFrequency > 0 ? Math.Max(0.001f, 10f / SamplingFrequency) : 0.001f;
+        public float MinimumTimeSpan => ShortestTimeSpan;
         public float SamplingFrequency { get; set; }
         public int Volume { get => volume; set => SetField(ref volume, value, nameof(Volume)); }
         public float AccelerometerScale { get => accelerometerScale; set => SetField(ref accelerometerScale, value, nameof(AccelerometerScale)); }
         public float GyroscopeScale { get => gyroscopeScale; set => SetField(ref gyroscopeScale, value, nameof(GyroscopeScale)); }
         public float MagnetometerScale { get => magnetometerScale; set => SetField(ref magnetometerScale, value, nameof(MagnetometerScale)); }
         public decimal[] MultipleMagnetometerScale { get => multipleMagnetometerScale; set => SetField(ref multipleMagnetometerScale, value, nameof(MultipleMagnetometerScale)); }
-        public int AltimeterRange { get => altimeterRange; set => altimeterRange = value; }
-        public int ThermistorRange { get => thermistorRange; set => thermistorRange = value; }
+        public int AltimeterRange { get; set; } = 5;
+        public int ThermistorRange { get; set; } = 2;
         public bool IsAltimeterMaxMinInitialized { get; set; }
 
         public ControllerModel()
@@ -53,8 +54,6 @@ namespace FileViewer.Models
             voltageRange = 500;
             audioScale = 1;
             threshold = -200;
-            altimeterRange = 5;
-            thermistorRange = 2;
         }
 
         /// <summary>
