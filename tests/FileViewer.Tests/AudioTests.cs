@@ -27,6 +27,9 @@ namespace FileViewer.Tests
             {
                 form.Show();
                 processor.ControllerModel.UpdateTimeSpan(0.2f);
+                var controller = ((WeifenLuo.WinFormsUI.Docking.DockPanel)Member(form, "DockPanel")).Contents.OfType<ControllerView>().Single();
+                controller.AudioScaleIndex = controller.AudioScaleOptions.IndexOf(4m);
+                Assert.Equal(32768 / 4, processor.Viewers.OfType<AudioViewer>().Single().YAxis.MaxValue);
                 var playSpeed = (ToolStripMenuItem)Member(form, "playSpeedToolStripMenuItem");
                 Click(form, "PlaySpeekChanged_Click", playSpeed.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "1/2"));
                 var play = (ToolStripButton)Member(form, "toolStrip_PlayAudioInView");
