@@ -10,8 +10,6 @@ namespace FileViewer.Models
     /// </summary>
     internal class SpikeModel : FilterableModel, ISpikeModel
     {
-        private IChannelSelectionModel channelSelection;
-
         public event EventHandler OnUpdateChannelSelection;
 
         /// <summary>
@@ -28,11 +26,6 @@ namespace FileViewer.Models
         public int PostSpikeInPoints { get; set; }
         public double Hysteresis { get; set; }
         public float ViewStartTimeInS { get; set; }
-
-        /// <summary>
-        /// The channels in view, from the scroll position on.
-        /// </summary>
-        public List<int> ChannelsInView { get; private set; } = new List<int>();
 
         public SpikeModel(FilterModel filterModel, float frequency) : base(filterModel, frequency) { }
 
@@ -79,13 +72,10 @@ namespace FileViewer.Models
             return crossings;
         }
 
-        public void SetChannelSelection(IChannelSelectionModel channelSelectionModel, int vscrollPosition)
-        {
-            channelSelection = channelSelectionModel;
-            ChannelsInView = channelSelectionModel.ListOfChannelsToDisplay.Skip(vscrollPosition)
-                .Take(channelSelectionModel.NumberOfChannelsToDisplayInView).ToList();
-            UpdateChannelSelection();
-        }
+        /// <summary>
+        /// The spike views keep the channels in view themselves; they are told to draw them.
+        /// </summary>
+        public void SetChannelSelection(IChannelSelectionModel channelSelectionModel, int vscrollPosition) => UpdateChannelSelection();
 
         /// <summary>
         /// Detects the spikes of the window again at a new threshold.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using FileViewer.Models;
-using FileViewer.ViewerTools;
 
 namespace FileViewer.Views
 {
