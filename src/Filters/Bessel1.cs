@@ -1,4 +1,5 @@
-using NWaves.Filters.Base;
+using System.Numerics;
+using NWaves.Filters.Bessel;
 
 namespace FileViewer.Filters
 {
@@ -10,15 +11,6 @@ namespace FileViewer.Filters
         public Bessel1(string name, float samplingFrequency, int order, FilterCutoff cutoff)
             : base(name, samplingFrequency, order, cutoff) { }
 
-        protected override TransferFunction Design(FilterPassType passType, double low, double high, int order)
-        {
-            switch (passType)
-            {
-                case FilterPassType.LowPass: return new NWaves.Filters.Bessel.LowPassFilter(low, order).Tf;
-                case FilterPassType.HighPass: return new NWaves.Filters.Bessel.HighPassFilter(low, order).Tf;
-                case FilterPassType.BandPass: return new NWaves.Filters.Bessel.BandPassFilter(low, high, order).Tf;
-                default: return new NWaves.Filters.Bessel.BandStopFilter(low, high, order).Tf;
-            }
-        }
+        protected override Complex[] Poles(int order) => PrototypeBessel.Poles(order);
     }
 }

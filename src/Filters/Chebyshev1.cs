@@ -1,4 +1,5 @@
-using NWaves.Filters.Base;
+using System.Numerics;
+using NWaves.Filters.ChebyshevI;
 
 namespace FileViewer.Filters
 {
@@ -15,15 +16,6 @@ namespace FileViewer.Filters
             PassBandRipple = passBandRipple;
         }
 
-        protected override TransferFunction Design(FilterPassType passType, double low, double high, int order)
-        {
-            switch (passType)
-            {
-                case FilterPassType.LowPass: return new NWaves.Filters.ChebyshevI.LowPassFilter(low, order, PassBandRipple).Tf;
-                case FilterPassType.HighPass: return new NWaves.Filters.ChebyshevI.HighPassFilter(low, order, PassBandRipple).Tf;
-                case FilterPassType.BandPass: return new NWaves.Filters.ChebyshevI.BandPassFilter(low, high, order, PassBandRipple).Tf;
-                default: return new NWaves.Filters.ChebyshevI.BandStopFilter(low, high, order, PassBandRipple).Tf;
-            }
-        }
+        protected override Complex[] Poles(int order) => PrototypeChebyshevI.Poles(order, PassBandRipple);
     }
 }

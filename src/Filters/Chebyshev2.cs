@@ -1,4 +1,6 @@
-using NWaves.Filters.Base;
+using System;
+using System.Numerics;
+using NWaves.Filters.ChebyshevII;
 
 namespace FileViewer.Filters
 {
@@ -15,15 +17,14 @@ namespace FileViewer.Filters
             StopBandAttenuationDb = stopBandAttenuationDb;
         }
 
-        protected override TransferFunction Design(FilterPassType passType, double low, double high, int order)
-        {
-            switch (passType)
-            {
-                case FilterPassType.LowPass: return new NWaves.Filters.ChebyshevII.LowPassFilter(low, order, StopBandAttenuationDb).Tf;
-                case FilterPassType.HighPass: return new NWaves.Filters.ChebyshevII.HighPassFilter(low, order, StopBandAttenuationDb).Tf;
-                case FilterPassType.BandPass: return new NWaves.Filters.ChebyshevII.BandPassFilter(low, high, order, StopBandAttenuationDb).Tf;
-                default: return new NWaves.Filters.ChebyshevII.BandStopFilter(low, high, order, StopBandAttenuationDb).Tf;
-            }
-        }
+        /// <summary>
+        /// NWaves takes for its ripple r the Chebyshev type I ripple whose poles, inverted, are these:
+        /// 10^(r/10) - 1 = 1 / (10^(A/10) - 1) for an attenuation of A dB. The cutoff is the edge of
+        /// the stop band.
+        /// </summary>
+        protected override Complex[] Poles(int order) =>
+            PrototypeChebyshevII.Poles(order, -10 * Math.Log10(1 - Math.Pow(10, -StopBandAttenuationDb / 10)));
+
+        protected override Complex[] Zeros(int order) => PrototypeChebyshevII.Zeros(order);
     }
 }

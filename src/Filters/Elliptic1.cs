@@ -1,4 +1,6 @@
-using NWaves.Filters.Base;
+using System.Numerics;
+using NWaves.Filters.ChebyshevI;
+using NWaves.Filters.Elliptic;
 
 namespace FileViewer.Filters
 {
@@ -17,15 +19,13 @@ namespace FileViewer.Filters
             PassBandRipple = passBandRipple;
         }
 
-        protected override TransferFunction Design(FilterPassType passType, double low, double high, int order)
-        {
-            switch (passType)
-            {
-                case FilterPassType.LowPass: return new NWaves.Filters.Elliptic.LowPassFilter(low, order, PassBandRipple, RollOff).Tf;
-                case FilterPassType.HighPass: return new NWaves.Filters.Elliptic.HighPassFilter(low, order, PassBandRipple, RollOff).Tf;
-                case FilterPassType.BandPass: return new NWaves.Filters.Elliptic.BandPassFilter(low, high, order, PassBandRipple, RollOff).Tf;
-                default: return new NWaves.Filters.Elliptic.BandStopFilter(low, high, order, PassBandRipple, RollOff).Tf;
-            }
-        }
+        /// <summary>
+        /// NWaves can't build the first-order prototype (of a band filter of order 2); it is the
+        /// Chebyshev type I pole of the same ripple, with no finite zero.
+        /// </summary>
+        protected override Complex[] Poles(int order) =>
+            order == 1 ? PrototypeChebyshevI.Poles(order, PassBandRipple) : PrototypeElliptic.Poles(order, PassBandRipple, RollOff);
+
+        protected override Complex[] Zeros(int order) => order == 1 ? null : PrototypeElliptic.Zeros(order, PassBandRipple, RollOff);
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Numerics;
 using NWaves.Filters.Base;
 using NWaves.Filters.Fda;
 
@@ -33,14 +35,31 @@ namespace FileViewer.Filters
         }
 
         /// <summary>
-        /// Designs the filter and splits it into second-order sections. A band filter of order n
-        /// has n poles, so its low pass prototype has order n / 2.
+        /// Designs the filter from the analog prototype of its type and splits it into second-order
+        /// sections. A band filter of order n has n poles, so its prototype has order n / 2. The
+        /// gain is set to 1 at the centre of the pass band from the sections, rounded to single
+        /// precision as IntelFilters applies them, since the expanded polynomials of a slow filter
+        /// of high order lose it.
         /// </summary>
         public void GetCoefficients()
         {
+            double low = Cutoff.LowFrequency / SamplingFrequency, high = Cutoff.HighFrequency / SamplingFrequency;
             var isBand = FilterPassType == FilterPassType.BandPass || FilterPassType == FilterPassType.BandStop;
-            var transferFunction = Design(FilterPassType, Cutoff.LowFrequency / SamplingFrequency,
-                Cutoff.HighFrequency / SamplingFrequency, isBand ? Math.Max(Order / 2, 1) : Order);
+            var order = isBand ? Math.Max(Order / 2, 1) : Order;
+            var poles = Poles(order);
+            var zeros = Zeros(order);
+            TransferFunction transferFunction;
+            double passBandCenter = 0;
+            switch (FilterPassType)
+            {
+                case FilterPassType.LowPass: transferFunction = DesignFilter.IirLpTf(low, poles, zeros); break;
+                case FilterPassType.HighPass: transferFunction = DesignFilter.IirHpTf(low, poles, zeros); passBandCenter = Math.PI; break;
+                case FilterPassType.BandPass:
+                    transferFunction = DesignFilter.IirBpTf(low, high, poles, zeros);
+                    passBandCenter = 2 * Math.Atan(Math.Sqrt(Math.Tan(Math.PI * low) * Math.Tan(Math.PI * high)));
+                    break;
+                default: transferFunction = DesignFilter.IirBsTf(low, high, poles, zeros); break;
+            }
             var sections = DesignFilter.TfToSos(transferFunction);
             var coefficients = new List<double>(sections.Length * CoefficientsPerSection);
             foreach (var section in sections)
@@ -48,8 +67,26 @@ namespace FileViewer.Filters
                 coefficients.AddRange(ToSecondOrder(section.Numerator));
                 coefficients.AddRange(ToSecondOrder(section.Denominator));
             }
-            Coefficients = coefficients.ToArray();
+            Coefficients = coefficients.Select(c => (double)(float)c).ToArray();
             NumberOfCascades = sections.Length;
+            var gain = Response(passBandCenter).Magnitude;
+            for (int i = 0; i < 3; i++)
+                Coefficients[i] /= gain;
+        }
+
+        /// <summary>
+        /// The response of the sections at a frequency in radians a sample (pi is the Nyquist frequency).
+        /// </summary>
+        public Complex Response(double radiansPerSample)
+        {
+            var z = Complex.FromPolarCoordinates(1, -radiansPerSample);
+            var response = Complex.One;
+            for (int section = 0; section < NumberOfCascades; section++)
+            {
+                var c = Coefficients.Skip(CoefficientsPerSection * section).ToArray();
+                response *= (c[0] + c[1] * z + c[2] * z * z) / (c[3] + c[4] * z + c[5] * z * z);
+            }
+            return response;
         }
 
         private static double[] ToSecondOrder(double[] polynomial)
@@ -60,8 +97,13 @@ namespace FileViewer.Filters
         }
 
         /// <summary>
-        /// The transfer function of the filter; frequencies are normalized to the sampling frequency.
+        /// The poles of the analog low pass prototype of the given order, cutoff at 1 rad/s.
         /// </summary>
-        protected abstract TransferFunction Design(FilterPassType passType, double low, double high, int order);
+        protected abstract Complex[] Poles(int order);
+
+        /// <summary>
+        /// The zeros of the prototype; null where all of them lie at infinity.
+        /// </summary>
+        protected virtual Complex[] Zeros(int order) => null;
     }
 }

@@ -482,8 +482,7 @@ namespace FileViewer.Models
                                 switch(filterPassType)
                                 {
                                     case FilterPassType.LowPass:
-                                        // Low pass allows from 1 Hz up to 80% of Nyquist. High
-                                        // pass only has a lower bound.
+                                        // Low and high pass allow from 1 Hz up to 80% of Nyquist.
                                         if (nextTry && tempCutoffB >= HighPassMinimumCutoff && tempCutoffB <= MaximumPercentOfNyquist * samplingFrequency / 2)
                                             cutoffFrequency = tempCutoffB;
                                         else
@@ -493,7 +492,7 @@ namespace FileViewer.Models
                                         }
                                         break;
                                     case FilterPassType.HighPass:
-                                        if (nextTry && tempCutoffB >= HighPassMinimumCutoff)
+                                        if (nextTry && tempCutoffB >= HighPassMinimumCutoff && tempCutoffB <= MaximumPercentOfNyquist * samplingFrequency / 2)
                                             cutoffFrequency = tempCutoffB;
                                         else
                                         {

@@ -50,8 +50,8 @@ namespace FileViewer.Presenters
         /// <summary>
         /// The field that an imported filter would be refused for, or null: an even order from 2 to
         /// 12; frequencies from HighPassMinimumCutoff up to MaximumPercentOfNyquist of the Nyquist
-        /// frequency (a high pass cutoff has no upper bound); a band that lies within them; a
-        /// positive ripple or attenuation where the filter type uses it.
+        /// frequency; a band that lies within them; a positive ripple or attenuation where the
+        /// filter type uses it.
         /// </summary>
         internal static string InvalidField(EventArgsCustomFilter e, double samplingFrequency)
         {
@@ -59,8 +59,7 @@ namespace FileViewer.Presenters
             var isBand = e.FilterPassType == FilterPassType.BandPass || e.FilterPassType == FilterPassType.BandStop;
             if (string.IsNullOrEmpty(e.FilterName)) return "Name";
             if (e.Order < 2 || e.Order > 12 || e.Order % 2 != 0) return "Order";
-            if (!isBand && !(e.CutoffFrequency >= FilterModel.HighPassMinimumCutoff && (e.FilterPassType == FilterPassType.HighPass || e.CutoffFrequency <= maximumFrequency)))
-                return "Cutoff frequency";
+            if (!isBand && !(e.CutoffFrequency >= FilterModel.HighPassMinimumCutoff && e.CutoffFrequency <= maximumFrequency)) return "Cutoff frequency";
             if (isBand && !(e.CenterFrequency >= FilterModel.HighPassMinimumCutoff && e.CenterFrequency <= maximumFrequency)) return "Center frequency";
             if (isBand && !(e.Bandwidth > 0 && e.CenterFrequency - e.Bandwidth / 2 >= FilterModel.HighPassMinimumCutoff && e.CenterFrequency + e.Bandwidth / 2 <= maximumFrequency))
                 return "Bandwidth";

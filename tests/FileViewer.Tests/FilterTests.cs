@@ -36,6 +36,25 @@ namespace FileViewer.Tests
             Assert.InRange(Amplitude(model, 8000), 0, 0.01);
         }
 
+        [Fact]
+        public void ChebyshevIIHighPassDampsItsStopBandByTheAttenuation()
+        {
+            var model = Model(new Chebyshev2(40, "High", Frequency, 4, new FilterHighLowPass(1000, FilterPassType.HighPass)));
+
+            Assert.InRange(Amplitude(model, 1000), 0.0095, 0.0105);
+            Assert.InRange(Amplitude(model, 440), 0.0022, 0.0027);
+            Assert.InRange(Amplitude(model, 3000), 0.98, 1.02);
+        }
+
+        [Fact]
+        public void SlowFiltersOfHighOrderAndEllipticBandFiltersOfOrderTwoHaveUnitGainInTheirPassBand()
+        {
+            Assert.InRange(Amplitude(Model(new Butterworth("Low", Frequency, 8, new FilterHighLowPass(50, FilterPassType.LowPass))), 11), 0.98, 1.02);
+            Assert.InRange(Amplitude(Model(new Butterworth("Stop", Frequency, 8, new FilterBandType(60, 20, FilterPassType.BandStop))), 11), 0.98, 1.02);
+            Assert.InRange(Amplitude(Model(new Butterworth("Band", Frequency, 12, new FilterBandType(100, 50, FilterPassType.BandPass))), 100), 0.98, 1.02);
+            Assert.InRange(Amplitude(Model(new Elliptic1(40, 1, "Band", Frequency, 2, new FilterBandType(1000, 200, FilterPassType.BandPass))), 1000), 0.98, 1.02);
+        }
+
         private static string Describe(Filter filter) =>
             $"{filter.FilterName} {filter.GetType().Name} {filter.FilterPassType} {filter.Order} {filter.UserRequestedCutoffFrequency} {filter.UserRequestedCenterFrequency} " +
             $"{filter.UserRequestedBandwidth} {(filter as Chebyshev1)?.PassBandRipple} {(filter as Chebyshev2)?.StopBandAttenuationDb} {(filter as Elliptic1)?.PassBandRipple} {(filter as Elliptic1)?.RollOff}";
@@ -67,6 +86,7 @@ namespace FileViewer.Tests
             var file = Path.Combine(TestRecordings.NewFolder(), "filters.xml");
             File.WriteAllText(file, "<Filter_collection>" +
                 "<Filter><Name>Odd</Name><Filter_type>Butterworth</Filter_type><Filter_pass_type>LowPass</Filter_pass_type><Order>3</Order><Cutoff_frequency>100</Cutoff_frequency></Filter>" +
+                "<Filter><Name>High</Name><Filter_type>Butterworth</Filter_type><Filter_pass_type>HighPass</Filter_pass_type><Order>4</Order><Cutoff_frequency>20000</Cutoff_frequency></Filter>" +
                 "<Filter><Name>Good</Name><Filter_type>Bessel</Filter_type><Filter_pass_type>LowPass</Filter_pass_type><Order>2</Order><Cutoff_frequency>100</Cutoff_frequency></Filter>" +
                 "</Filter_collection>");
             var model = Model(new Butterworth("Default", Frequency, 2, new FilterHighLowPass(1, FilterPassType.HighPass)));
@@ -76,7 +96,7 @@ namespace FileViewer.Tests
                 model.ImportFilterCollection(Frequency, file);
 
             Assert.Equal(new[] { "Default", "None", "Good" }, model.FiltersAvailable.Select(filter => filter.FilterName));
-            Assert.Equal(new[] { "Invalid filter" }, messages);
+            Assert.Equal(new[] { "Invalid filter", "Invalid filter" }, messages);
         }
 
         [Fact]
@@ -88,6 +108,7 @@ namespace FileViewer.Tests
             Assert.Null(FilterParameterPresenter.InvalidField(Filter(FilterType.Butterworth, FilterPassType.HighPass, 4, 300), Frequency));
             Assert.Equal("Order", FilterParameterPresenter.InvalidField(Filter(FilterType.Butterworth, FilterPassType.HighPass, 3, 300), Frequency));
             Assert.Equal("Cutoff frequency", FilterParameterPresenter.InvalidField(Filter(FilterType.Butterworth, FilterPassType.LowPass, 4, 13000), Frequency));
+            Assert.Equal("Cutoff frequency", FilterParameterPresenter.InvalidField(Filter(FilterType.Butterworth, FilterPassType.HighPass, 4, 20000), Frequency));
             Assert.Equal("Bandwidth", FilterParameterPresenter.InvalidField(Filter(FilterType.Bessel, FilterPassType.BandPass, 4, 0, 100, 300), Frequency));
             Assert.Equal("Passband ripple", FilterParameterPresenter.InvalidField(Filter(FilterType.ChebyshevI, FilterPassType.LowPass, 4, 1000), Frequency));
         }
