@@ -429,7 +429,7 @@ namespace FileViewer.DataProcessors
             var padding = startTimeOfDataInMs[firstFileInMemory] - startTimeOfDataInMs[0];
 
             // Clamped to 0 so a window before the data starts at its first sample.
-            var startIndex = Math.Max((int)Math.Round(timestampOfFirstSample + startTimeInS * 1000) - padding, 0); // translated from ms to number of samples since this file at 1 kHz
+            var startIndex = Math.Max((int)Math.Round(startTimeInS * 1000 - timestampOfFirstSample) - padding, 0); // translated from ms to number of samples since this file at 1 kHz
 
             // Rounding the end and then subtracting keeps the count consistent with startIndex.
             var samplesInView = (int)Math.Round(startIndex + timeSpanInS * 1000) - startIndex;

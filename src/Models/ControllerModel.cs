@@ -89,7 +89,6 @@ namespace FileViewer.Models
             FinalTimeInS = finalTime;
             SamplingFrequency = samplingFrequency;
             MaximumTimeSpan = Math.Min(LongestTimeSpan, finalTime);
-            IsAltimeterMaxMinInitialized = false;
             startTime = 0;
             timeSpan = Math.Min(FirstTimeSpan, MaximumTimeSpan);
             OnUpdateMultipleProperties?.Invoke(this, EventArgs.Empty);

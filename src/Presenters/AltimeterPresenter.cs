@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using FileViewer.Models;
 using FileViewer.ViewerTools;
 using FileViewer.Views;
@@ -8,7 +7,7 @@ namespace FileViewer.Presenters
 {
     /// <summary>
     /// Shows the altimeter model in meters, the axis centred on the mean altitude and spanning the
-    /// altimeter range on each side. The range is worked out from the first data shown.
+    /// altimeter range that the controller shows on each side.
     /// </summary>
     class AltimeterPresenter : ScrollableParentPresenter
     {
@@ -34,19 +33,12 @@ namespace FileViewer.Presenters
         }
 
         /// <summary>
-        /// Converts the model's counts and draws them; the first data with values sets the range to
-        /// the whole meters that hold it around the mean.
+        /// Converts the model's counts and draws them.
         /// </summary>
         internal void UpdateDataInView()
         {
             if (Model.AltimeterDataStruct.altimeterData == null) return;
             Model.ConvertRawToMeters();
-            if (!Controller.IsAltimeterMaxMinInitialized && Model.AltimeterDataMeters.Count > 0)
-            {
-                Viewer.defaultRange = (float)Math.Max(1, Math.Ceiling(Model.AltimeterDataMeters.Max(value => Math.Abs(value - Model.AverageAltimeterValue))));
-                Controller.AltimeterRange = (int)Viewer.defaultRange;
-                Controller.IsAltimeterMaxMinInitialized = true;
-            }
             UpdateXAxis();
             UpdateYAxis();
             Viewer.UpdateDataInView(Model.AltimeterDataStruct.timestamps, Model.AltimeterDataMeters, Controller.TimeSpan);

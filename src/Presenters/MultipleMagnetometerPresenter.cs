@@ -21,6 +21,7 @@ namespace FileViewer.Presenters
             Viewer = viewer;
             Model.PropertyChanged += Model_PropertyChanged;
             Controller.PropertyChanged += Controller_PropertyChanged;
+            UpdateYAxis();
         }
 
         private void Model_PropertyChanged(object sender, PropertyChangedEventArgs e) => UpdateDataInView();

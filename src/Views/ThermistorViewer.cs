@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using FileViewer.Models;
 
@@ -24,9 +25,13 @@ namespace FileViewer.Views
             RedrawAll();
         }
 
+        /// <summary>
+        /// Draws the traces, or nothing when the window lies past the data: its null points, zeros
+        /// of no sample, then fill it.
+        /// </summary>
         protected override void DrawData(Graphics graphics, Rectangle area)
         {
-            if (model?.DataToPlot == null) return;
+            if (model?.DataToPlot == null || model.NumberOfNullPoints >= Math.Ceiling(timeSpanInMs / 1000 * model.ThermistorStruct.samplingFrequency)) return;
             for (int sensor = 0; sensor < model.DataToPlot.Count; sensor++)
                 using (var pen = new Pen(SensorColors[sensor % SensorColors.Length]))
                     DrawTimedTrace(graphics, pen, area, model.ThermistorStruct.timestamps, model.DataToPlot[sensor], timeSpanInMs, YAxis);

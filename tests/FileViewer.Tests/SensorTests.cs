@@ -61,6 +61,24 @@ namespace FileViewer.Tests
             }
         }
     
+        [Fact]
+        public void MultipleMagnetometerSamplesKeepTheirTimeWhenTheFirstFileIsOutOfMemory()
+        {
+            // Files start at 0, 8.192 and 16.384 s; in memory are files 1 and 2, whose records
+            // start 8 ms into file 1. Sensor 1's x axis holds each sample's ms in the recording.
+            var fileStarts = new[] { 1000000, 1008192, 1016384 };
+            var bytes = Enumerable.Range(0, 100).SelectMany(i =>
+            {
+                var time = fileStarts[1] + 8 + 10 * i;
+                return Record("XXXX", new[] { 2 * i + 1, time, 10 }.Concat(Enumerable.Range(0, 90).Select(k => k % 9 == 0 ? time + k / 9 - fileStarts[0] : 0)).ToArray());
+            }).ToArray();
+
+            var data = new DataProcessors.NewFileFormatDataExtractor().ExtractMultipleMagnetometerData(bytes, out var nullPoints, 8.5f, 0.1f, fileStarts, 1);
+
+            Assert.Equal(Enumerable.Range(8500, 100), data[0][0]);
+            Assert.Equal(0, nullPoints);
+        }
+
         private static T Control<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
 
@@ -72,6 +90,8 @@ namespace FileViewer.Tests
             {
                 form.Show();
                 var controller = Control<WeifenLuo.WinFormsUI.Docking.DockPanel>(form, "DockPanel").Contents.OfType<ControllerView>().Single();
+                var firstAltimeterAxis = processor.Viewers.OfType<AltimeterViewer>().Single().YAxis;
+                Assert.Equal(10, firstAltimeterAxis.MaxValue - firstAltimeterAxis.MinValue, 3);
                 Control<System.Windows.Forms.NumericUpDown>(controller, "numThermistorRange").Value = 3;
                 Control<System.Windows.Forms.NumericUpDown>(controller, "numAltimeterRange").Value = 4;
                 Control<System.Windows.Forms.CheckedListBox>(controller, "chkSensors").SetItemChecked(1, false);
@@ -82,6 +102,9 @@ namespace FileViewer.Tests
                 Assert.Equal(new[] { 39.03f, 33.03f }, new[] { thermistorAxis.MaxValue, thermistorAxis.MinValue });
                 var altimeterAxis = processor.Viewers.OfType<AltimeterViewer>().Single().YAxis;
                 Assert.Equal(8, altimeterAxis.MaxValue - altimeterAxis.MinValue, 3);
+                Assert.Equal(new[] { 800m, 0m, 800m }, processor.Viewers.OfType<MultipleMagnetometerViewer>().Single().ViewRange);
+
+                processor.LoadRecording(FileParser.FileCollectionAttributes.FromFiles(processor.FileCollection.DataFiles));
                 Assert.Equal(new[] { 800m, 0m, 800m }, processor.Viewers.OfType<MultipleMagnetometerViewer>().Single().ViewRange);
             }
         }
