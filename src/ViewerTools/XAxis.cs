@@ -19,18 +19,24 @@ namespace FileViewer.ViewerTools
         }
 
         /// <summary>
-        /// Draws a tick and its time at every tenth of the width.
+        /// Draws a tick at every tenth of the data view, from left to right, and its time with as
+        /// many decimals as the step between ticks needs, where it does not run into the last time.
         /// </summary>
-        public void Draw(Graphics graphics, int width, int height, int leftMargin)
+        public void Draw(Graphics graphics, int left, int right, int height)
         {
-            var plotWidth = width - leftMargin;
+            var decimals = (int)System.Math.Max(System.Math.Ceiling(-System.Math.Log10(TimeSpan / NumberOfTicks) - 1e-6), 0);
+            var format = decimals == 0 ? "0" : "0." + new string('#', decimals);
+            var free = float.MinValue;
             for (int tick = 0; tick <= NumberOfTicks; tick++)
             {
-                var x = leftMargin + tick * (plotWidth - 1) / (float)NumberOfTicks;
+                var x = left + tick * (right - left - 1) / (float)NumberOfTicks;
                 graphics.DrawLine(Pens.Black, x, 0, x, 4);
-                var label = (StartTime + tick * TimeSpan / NumberOfTicks).ToString("0.###");
+                var label = (StartTime + tick * (double)TimeSpan / NumberOfTicks).ToString(format);
                 var size = graphics.MeasureString(label, SystemFonts.DefaultFont);
-                graphics.DrawString(label, SystemFonts.DefaultFont, Brushes.Black, System.Math.Min(System.Math.Max(x - size.Width / 2, 0), width - size.Width), 5);
+                var labelX = System.Math.Min(System.Math.Max(x - size.Width / 2, 0), right - size.Width);
+                if (labelX < free) continue;
+                graphics.DrawString(label, SystemFonts.DefaultFont, Brushes.Black, labelX, 5);
+                free = labelX + size.Width + 4;
             }
             graphics.DrawString("s", SystemFonts.DefaultFont, Brushes.Black, 0, height - 14);
         }

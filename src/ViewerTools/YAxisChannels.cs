@@ -4,14 +4,19 @@ using System.Linq;
 namespace FileViewer.ViewerTools
 {
     /// <summary>
-    /// One band a channel, stacked from the top: each labelled with its channel number and the
-    /// range at its edges.
+    /// One band a channel, stacked from the top: each labelled with its channel number and, where
+    /// ShowsRange, the range at its edges.
     /// </summary>
     public class YAxisChannels : YAxis
     {
         public List<int> Channels { get; private set; } = new List<int>();
         public float BandFraction { get; private set; } = 1;
         public float OffsetFraction { get; private set; }
+
+        /// <summary>
+        /// False where the bands are labelled by channel alone.
+        /// </summary>
+        public bool ShowsRange { get; set; } = true;
 
         public void SetChannels(List<int> channels, float heightInPercent, float offsetInPercent)
         {
@@ -30,6 +35,6 @@ namespace FileViewer.ViewerTools
             {
                 (MaxValue.ToString("F" + ScaleExponent), OffsetFraction + (band + 0.05f) * BandFraction),
                 ("Ch " + channel, OffsetFraction + (band + 0.5f) * BandFraction),
-            });
+            }.Skip(ShowsRange ? 0 : 1));
     }
 }

@@ -44,18 +44,22 @@ namespace FileViewer.Views
                 var origin = new PointF(index % columns * cell.Width, index / columns * cell.Height);
                 graphics.DrawRectangle(Pens.LightGray, origin.X, origin.Y, cell.Width - 1, cell.Height - 1);
                 graphics.DrawString("Ch " + channel, SystemFonts.DefaultFont, Brushes.Black, origin);
+                // What lies past the voltage range is cut off at the cell's edge.
+                var state = graphics.Save();
+                graphics.IntersectClip(new RectangleF(origin, cell));
                 var thresholdY = origin.Y + YAxis.ToFraction((float)thresholdInUV) * cell.Height;
                 graphics.DrawLine(Pens.Red, origin.X, thresholdY, origin.X + cell.Width, thresholdY);
-                if (channel - 1 >= spikes.Count) continue;
-                using (var pen = new Pen(ChannelColor(channel)))
-                    foreach (var spike in spikes[channel - 1])
-                    {
-                        var points = new PointF[spike.Waveform.Length];
-                        var width = Math.Max(spike.Waveform.Length - 1, 1f);
-                        for (int i = 0; i < points.Length; i++)
-                            points[i] = new PointF(origin.X + i / width * cell.Width, origin.Y + YAxis.ToFraction(spike.Waveform[i]) * cell.Height);
-                        if (points.Length > 1) graphics.DrawLines(pen, points);
-                    }
+                if (channel - 1 < spikes.Count)
+                    using (var pen = new Pen(ChannelColor(channel)))
+                        foreach (var spike in spikes[channel - 1])
+                        {
+                            var points = new PointF[spike.Waveform.Length];
+                            var width = Math.Max(spike.Waveform.Length - 1, 1f);
+                            for (int i = 0; i < points.Length; i++)
+                                points[i] = new PointF(origin.X + i / width * cell.Width, origin.Y + YAxis.ToFraction(spike.Waveform[i]) * cell.Height);
+                            if (points.Length > 1) graphics.DrawLines(pen, points);
+                        }
+                graphics.Restore(state);
             }
         }
     }

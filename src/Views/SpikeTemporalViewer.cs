@@ -14,7 +14,7 @@ namespace FileViewer.Views
 
         public SpikeTemporalViewer() : base("Spike times")
         {
-            YAxis = new YAxisChannels();
+            YAxis = new YAxisChannels { ShowsRange = false };
         }
 
         public void UpdateDataInView(List<List<Spike>> neuralSpikes)

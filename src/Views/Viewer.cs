@@ -68,7 +68,7 @@ namespace FileViewer.Views
                     e.Graphics.FillRectangle(brush, Math.Min(dragStartX.Value, dragEndX), 0, Math.Abs(dragEndX - dragStartX.Value), area.Height);
         }
 
-        public void XAxisView_Paint(object sender, PaintEventArgs e) => XAxis.Draw(e.Graphics, XAxisView.Width, XAxisView.Height, YAxisView.Width);
+        public void XAxisView_Paint(object sender, PaintEventArgs e) => XAxis.Draw(e.Graphics, MainView.Left, MainView.Right, XAxisView.Height);
 
         public virtual void YAxisView_Paint(object sender, PaintEventArgs e) => YAxis?.Draw(e.Graphics, YAxisView.Width, YAxisView.Height);
 
