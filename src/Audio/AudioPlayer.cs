@@ -21,7 +21,7 @@ namespace FileViewer.Audio
         public bool IsPlaying { get; set; }
 
 		/// <summary>
-		/// Forwarded to the player's SoundFinished; StopPlaying raises it directly as well.
+		/// Forwarded to the player's SoundFinished; StopPlaying raises it directly instead.
 		/// </summary>
 		public event EventHandler OnSoundFinished;
 
@@ -78,6 +78,9 @@ namespace FileViewer.Audio
         {
             if (ExtendedSoundPlayer == null)
                 return;
+            // The end is told here, so the stopped player must not tell it again when its
+            // playback thread ends.
+            UnsubscribeToSoundPlayerEvents();
             this.ExtendedSoundPlayer?.Stop();
             OnSoundFinished?.Invoke(this, new EventArgs());
         }

@@ -6,8 +6,9 @@ using System.Linq;
 namespace FileViewer.Models
 {
     /// <summary>
-    /// Which neural channels are shown, how many at once, and their colours (lined up with
-    /// ListOfChannelsToDisplay). PropertyChanged is raised by Apply.
+    /// Which neural channels are shown, how many at once, and the colour of every channel (lined
+    /// up with ListOfNeuralChannelsInData, so a channel left out keeps its own). PropertyChanged is
+    /// raised by Apply.
     /// </summary>
     public class ChannelSelectionModel : IChannelSelectionModel
     {
@@ -29,17 +30,19 @@ namespace FileViewer.Models
             ListOfNeuralChannelsInData = Enumerable.Range(1, numberOfChannels).ToList();
             ListOfChannelsToDisplay = ListOfNeuralChannelsInData.ToList();
             NumberOfChannelsToDisplayInView = Math.Min(FirstNumberOfChannelsInView, numberOfChannels);
-            ColorList = ListOfChannelsToDisplay.Select(channel => Palette[(channel - 1) % Palette.Length]).ToArray();
+            ColorList = ListOfNeuralChannelsInData.Select(channel => Palette[(channel - 1) % Palette.Length]).ToArray();
         }
 
         /// <summary>
-        /// Takes a new choice and tells the views.
+        /// Takes a new choice, with the colours of the channels to display lined up with them, and
+        /// tells the views.
         /// </summary>
         public void Apply(List<int> channelsToDisplay, int numberOfChannelsInView, Color[] colorList)
         {
             ListOfChannelsToDisplay = channelsToDisplay;
             NumberOfChannelsToDisplayInView = Math.Max(1, Math.Min(numberOfChannelsInView, channelsToDisplay.Count));
-            ColorList = colorList;
+            ColorList = ListOfNeuralChannelsInData.Select((channel, index) =>
+                channelsToDisplay.Contains(channel) ? colorList[channelsToDisplay.IndexOf(channel)] : ColorList[index]).ToArray();
             PropertyChanged?.Invoke(this, EventArgs.Empty);
         }
     }

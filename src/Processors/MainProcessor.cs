@@ -359,8 +359,11 @@ namespace FileViewer.Processors
             var selection = ChannelSelectionModel;
             var view = new ChannelSelectionView(selection.ListOfNeuralChannelsInData);
             view.SuspendLayout();
-            view.ListOfChannelsToDisplay = selection.ListOfChannelsToDisplay;
+            // The view's colours are lined up with the channels checked: every channel is checked
+            // while they are set, so the view knows the colour of each.
+            view.ListOfChannelsToDisplay = selection.ListOfNeuralChannelsInData;
             view.ColorList = selection.ColorList;
+            view.ListOfChannelsToDisplay = selection.ListOfChannelsToDisplay;
             view.NumberOfChannelsInView = selection.NumberOfChannelsToDisplayInView;
             view.ResumeLayout();
             view.ApplyChannelSelection += (s, args) =>
@@ -427,8 +430,12 @@ namespace FileViewer.Processors
             DockViewers();
         }
 
+        /// <summary>
+        /// Saves the viewer that holds the focus, which a click gives it: under Mono the dock
+        /// panel's active content does not follow the clicks.
+        /// </summary>
         private void View_TakeSnapshot(object sender, EventArgs e) =>
-            (DockPanel.ActiveContent as Viewer ?? DockPanel.ActiveDocument as Viewer ?? Viewers.FirstOrDefault())?.TakeSnapshot();
+            (Viewers.FirstOrDefault(viewer => viewer.ContainsFocus) ?? DockPanel.ActiveContent as Viewer ?? DockPanel.ActiveDocument as Viewer ?? Viewers.FirstOrDefault())?.TakeSnapshot();
 
         private void View_PlayAudioInView(object sender, EventArgs e)
         {

@@ -61,11 +61,11 @@ namespace FileViewer.Views
         }
 
         /// <summary>
-        /// The colour of a channel: the colours are lined up with ChannelList.
+        /// The colour of a channel: the colours are lined up with ListOfNeuralChannels.
         /// </summary>
         protected Color ChannelColor(int channel)
         {
-            var index = ChannelList.IndexOf(channel);
+            var index = ListOfNeuralChannels.IndexOf(channel);
             return index >= 0 && index < ColorList.Length ? ColorList[index] : Color.Black;
         }
     }

@@ -385,7 +385,9 @@ namespace FileViewer.Views
             // txtFiles
             // 
             this.txtFiles.Name = "txtFiles";
-            this.txtFiles.Size = new System.Drawing.Size(200, 23);
+            this.txtFiles.Size = new System.Drawing.Size(600, 23);
+            // Mono sizes the text box inside the item to its first text unless it has a minimum.
+            this.txtFiles.TextBox.MinimumSize = new System.Drawing.Size(600, 0);
             this.txtFiles.Text = "Files: ";
             // 
             // DockPanel

@@ -52,6 +52,27 @@ namespace FileViewer.Tests
         }
 
         [Fact]
+        public void LoadingARecordingWithoutAudioDuringPlaybackLeavesNeitherAudioButton()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "AudioLog1", 1, 1, (n, column) => (short)(n % 1000));
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                form.Show();
+                var play = (ToolStripButton)Member(form, "toolStrip_PlayAudioInView");
+                Click(form, "toolStrip_PlayAudioInView_Click", play);
+                processor.LoadRecording(FileParser.FileCollectionAttributes.FromFiles(
+                    TestRecordings.WriteNew(TestRecordings.NewFolder(), LoggerType.MouseLog16, 16, 100, (n, column) => 0)));
+
+                var clock = Stopwatch.StartNew();
+                while (clock.Elapsed.TotalSeconds < 0.5)
+                    Application.DoEvents();
+                Assert.False(play.Visible);
+                Assert.False(((ToolStripButton)Member(form, "toolStrip_StopAudioInView")).Visible);
+            }
+        }
+
+        [Fact]
         public void AmplifyAudioMultipliesTheSamplesAndClipsThem()
         {
             var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "AudioLog1", 1, 1, (n, column) => 0);

@@ -84,13 +84,21 @@ namespace FileViewer.Tests
                 }
                 Assert.Equal(0.05f, processor.ControllerModel.StartTime);
 
-                typeof(MainForm).GetMethod("chooseChannelsToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                var selection = Application.OpenForms.OfType<ChannelSelectionView>().Single();
-                selection.ListOfChannelsToDisplay = new[] { 1, 2, 3, 4 }.ToList();
-                ((Button)typeof(ChannelSelectionView).GetField("btnApply", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(selection)).PerformClick();
+                void ChooseChannels(params int[] channels)
+                {
+                    typeof(MainForm).GetMethod("chooseChannelsToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    var selection = Application.OpenForms.OfType<ChannelSelectionView>().Single();
+                    selection.ListOfChannelsToDisplay = channels.ToList();
+                    ((Button)typeof(ChannelSelectionView).GetField("btnApply", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(selection)).PerformClick();
+                }
+                var colours = processor.ChannelSelectionModel.ColorList;
+                ChooseChannels(1, 2, 3, 4);
 
                 Assert.Equal(4, processor.ContinuousDataModel.DataToDisplay.Count);
                 Assert.Equal(new[] { 1, 2, 3, 4 }, processor.Viewers.OfType<ContinuousViewer>().Single().ListOfChannelsInView);
+
+                ChooseChannels(Enumerable.Range(1, 16).ToArray());
+                Assert.Equal(colours, processor.ChannelSelectionModel.ColorList);
             }
         }
     }

@@ -46,7 +46,7 @@ namespace FileViewer.Views.SettingsForms
             this.numContinuousBuffer.Location = new System.Drawing.Point(150, 12);
             this.numContinuousBuffer.Name = "numContinuousBuffer";
             this.numContinuousBuffer.Size = new System.Drawing.Size(130, 22);
-            this.numContinuousBuffer.Minimum = new decimal(-1000);
+            this.numContinuousBuffer.Minimum = new decimal(0);
             this.numContinuousBuffer.Maximum = new decimal(100000);
             this.Controls.Add(this.numContinuousBuffer);
             // 
@@ -63,7 +63,7 @@ namespace FileViewer.Views.SettingsForms
             this.numSpikeBuffer.Location = new System.Drawing.Point(150, 42);
             this.numSpikeBuffer.Name = "numSpikeBuffer";
             this.numSpikeBuffer.Size = new System.Drawing.Size(130, 22);
-            this.numSpikeBuffer.Minimum = new decimal(-1000);
+            this.numSpikeBuffer.Minimum = new decimal(0);
             this.numSpikeBuffer.Maximum = new decimal(100000);
             this.Controls.Add(this.numSpikeBuffer);
             // 
@@ -80,7 +80,7 @@ namespace FileViewer.Views.SettingsForms
             this.numAudioBuffer.Location = new System.Drawing.Point(150, 72);
             this.numAudioBuffer.Name = "numAudioBuffer";
             this.numAudioBuffer.Size = new System.Drawing.Size(130, 22);
-            this.numAudioBuffer.Minimum = new decimal(-1000);
+            this.numAudioBuffer.Minimum = new decimal(0);
             this.numAudioBuffer.Maximum = new decimal(100000);
             this.Controls.Add(this.numAudioBuffer);
             // 
