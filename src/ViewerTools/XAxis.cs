@@ -24,6 +24,7 @@ namespace FileViewer.ViewerTools
         /// </summary>
         public void Draw(Graphics graphics, int left, int right, int height)
         {
+            // A step such as 0.001f lies a hair off its decimal value, which the 1e-6 absorbs.
             var decimals = (int)System.Math.Max(System.Math.Ceiling(-System.Math.Log10(TimeSpan / NumberOfTicks) - 1e-6), 0);
             var format = decimals == 0 ? "0" : "0." + new string('#', decimals);
             var free = float.MinValue;
