@@ -37,15 +37,21 @@ namespace FileViewer.ViewerTools
         /// </summary>
         public abstract IEnumerable<(string Label, float Fraction)> Labels { get; }
 
+        /// <summary>
+        /// Draws a tick at every label, and the label where it does not run into one drawn before.
+        /// </summary>
         public void Draw(Graphics graphics, int width, int height)
         {
+            var drawn = new List<(float Top, float Bottom)>();
             foreach (var (label, fraction) in Labels)
             {
                 var y = fraction * (height - 1);
                 graphics.DrawLine(Pens.Black, width - 5, y, width, y);
                 var size = graphics.MeasureString(label, SystemFonts.DefaultFont);
-                graphics.DrawString(label, SystemFonts.DefaultFont, Brushes.Black, Math.Max(width - 6 - size.Width, 0),
-                    Math.Min(Math.Max(y - size.Height / 2, 0), height - size.Height));
+                var top = Math.Min(Math.Max(y - size.Height / 2, 0), height - size.Height);
+                if (drawn.Exists(other => top < other.Bottom && other.Top < top + size.Height)) continue;
+                graphics.DrawString(label, SystemFonts.DefaultFont, Brushes.Black, Math.Max(width - 6 - size.Width, 0), top);
+                drawn.Add((top, top + size.Height));
             }
         }
     }

@@ -30,11 +30,13 @@ namespace FileViewer.ViewerTools
         /// </summary>
         public float ToFraction(int band, float value) => OffsetFraction + (band + ToFraction(value)) * BandFraction;
 
+        /// <summary>
+        /// The channel labels come before the range values, so that they are drawn where there is
+        /// room for only one of them.
+        /// </summary>
         public override IEnumerable<(string Label, float Fraction)> Labels =>
-            Channels.SelectMany((channel, band) => new[]
-            {
-                (MaxValue.ToString("F" + ScaleExponent), OffsetFraction + (band + 0.05f) * BandFraction),
-                ("Ch " + channel, OffsetFraction + (band + 0.5f) * BandFraction),
-            }.Skip(ShowsRange ? 0 : 1));
+            Channels.Select((channel, band) => ("Ch " + channel, OffsetFraction + (band + 0.5f) * BandFraction))
+                .Concat(Channels.Select((channel, band) => (MaxValue.ToString("F" + ScaleExponent), OffsetFraction + (band + 0.05f) * BandFraction))
+                    .Where(_ => ShowsRange));
     }
 }

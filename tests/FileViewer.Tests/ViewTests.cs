@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FileViewer.ViewerTools;
 using FileViewer.Views;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
@@ -56,6 +58,28 @@ namespace FileViewer.Tests
         {
             public bool Equals((float, float) x, (float, float) y) => Math.Abs(x.Item1 - y.Item1) < 2e-4 && Math.Abs(x.Item2 - y.Item2) < 2e-4;
             public int GetHashCode((float, float) value) => 0;
+        }
+
+        [Fact]
+        public void ValueAxisLeavesOutLabelsThatWouldOverlapKeepingTheChannels()
+        {
+            int[] Labels(bool showsRange, int height)
+            {
+                var axis = new YAxisChannels { ShowsRange = showsRange };
+                axis.UpdateYAxis(500, 60, height, 0);
+                axis.SetChannels(Enumerable.Range(1, 16).ToList(), 100f / 16, 0);
+                using (var bitmap = new Bitmap(60, height))
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(Color.White);
+                    axis.Draw(graphics, 60, height);
+                    // What lies left of the ticks.
+                    return (from y in Enumerable.Range(0, height) from x in Enumerable.Range(0, 54) select bitmap.GetPixel(x, y).ToArgb()).ToArray();
+                }
+            }
+
+            Assert.Equal(Labels(false, 70), Labels(true, 70));
+            Assert.NotEqual(Labels(false, 700), Labels(true, 700));
         }
 
         [Fact]
