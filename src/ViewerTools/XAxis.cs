@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 
 namespace FileViewer.ViewerTools
@@ -12,6 +13,11 @@ namespace FileViewer.ViewerTools
         public float StartTime { get; private set; }
         public float TimeSpan { get; private set; } = 1;
 
+        /// <summary>
+        /// Columns side by side that each span the whole window.
+        /// </summary>
+        public int Columns { get; set; } = 1;
+
         public void Update(float startTime, float timeSpan)
         {
             StartTime = startTime;
@@ -19,20 +25,35 @@ namespace FileViewer.ViewerTools
         }
 
         /// <summary>
-        /// Draws a tick at every tenth of the data view, from left to right, and its time with as
-        /// many decimals as the step between ticks needs, where it does not run into the last time.
+        /// A tick at every tenth of each column, from left to right, as fractions of the width, with
+        /// its time in as many decimals as the step between ticks needs. A tick between two columns
+        /// is labelled as the start of the one on its right.
+        /// </summary>
+        public IEnumerable<(string Label, float Fraction)> Labels
+        {
+            get
+            {
+                // A step such as 0.001f lies a hair off its decimal value, which the 1e-6 absorbs.
+                var decimals = (int)System.Math.Max(System.Math.Ceiling(-System.Math.Log10(TimeSpan / NumberOfTicks) - 1e-6), 0);
+                var format = decimals == 0 ? "0" : "0." + new string('#', decimals);
+                for (int tick = 0; tick <= NumberOfTicks * Columns; tick++)
+                {
+                    var step = tick - NumberOfTicks * System.Math.Min(tick / NumberOfTicks, Columns - 1);
+                    yield return ((StartTime + step * (double)TimeSpan / NumberOfTicks).ToString(format), tick / (float)(NumberOfTicks * Columns));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws the ticks across the data view, and each label where it does not run into the last.
         /// </summary>
         public void Draw(Graphics graphics, int left, int right, int height)
         {
-            // A step such as 0.001f lies a hair off its decimal value, which the 1e-6 absorbs.
-            var decimals = (int)System.Math.Max(System.Math.Ceiling(-System.Math.Log10(TimeSpan / NumberOfTicks) - 1e-6), 0);
-            var format = decimals == 0 ? "0" : "0." + new string('#', decimals);
             var free = float.MinValue;
-            for (int tick = 0; tick <= NumberOfTicks; tick++)
+            foreach (var (label, fraction) in Labels)
             {
-                var x = left + tick * (right - left - 1) / (float)NumberOfTicks;
+                var x = left + fraction * (right - left - 1);
                 graphics.DrawLine(Pens.Black, x, 0, x, 4);
-                var label = (StartTime + tick * (double)TimeSpan / NumberOfTicks).ToString(format);
                 var size = graphics.MeasureString(label, SystemFonts.DefaultFont);
                 var labelX = System.Math.Min(System.Math.Max(x - size.Width / 2, 0), right - size.Width);
                 if (labelX < free) continue;

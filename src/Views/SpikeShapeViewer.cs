@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using FileViewer.Models;
+using FileViewer.ViewerTools;
 
 namespace FileViewer.Views
 {
     /// <summary>
     /// The waveforms of the spikes of each channel in view overlaid in a cell of their own, with the
-    /// threshold drawn across each cell.
+    /// threshold drawn across each cell. The cells stand in a square grid, filled row by row, and
+    /// the axes repeat the spike window once a column and the voltage range once a row.
     /// </summary>
     public class SpikeShapeViewer : ChannelViewer, ISpikeShapeView
     {
@@ -15,6 +17,9 @@ namespace FileViewer.Views
         private double thresholdInUV;
 
         public Action<object, EventArgs> OnFormResize { get; set; }
+
+        private int Columns => (int)Math.Ceiling(Math.Sqrt(ListOfChannelsInView.Count));
+        private int Rows => (int)Math.Ceiling(ListOfChannelsInView.Count / (float)Math.Max(Columns, 1));
 
         public SpikeShapeViewer() : base("Spike shapes")
         {
@@ -29,14 +34,16 @@ namespace FileViewer.Views
             spikes = neuralSpikes;
             thresholdInUV = threshold;
             YAxis.UpdateYAxis(maxVoltage, YAxisView.Width, YAxisView.Height, 0);
+            ((YAxisValues)YAxis).Rows = Math.Max(Rows, 1);
+            XAxis.Columns = Math.Max(Columns, 1);
             RedrawAll();
         }
 
         protected override void DrawData(Graphics graphics, Rectangle area)
         {
-            var columns = (int)Math.Ceiling(Math.Sqrt(ListOfChannelsInView.Count));
+            var columns = Columns;
             if (columns == 0) return;
-            var rows = (int)Math.Ceiling(ListOfChannelsInView.Count / (float)columns);
+            var rows = Rows;
             var cell = new SizeF(area.Width / (float)columns, area.Height / (float)rows);
             for (int index = 0; index < ListOfChannelsInView.Count; index++)
             {

@@ -56,8 +56,8 @@ namespace FileViewer.Views
             {
                 using (var pen = new Pen(Color.LightGray) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
                 {
-                    for (int tick = 1; tick < XAxis.NumberOfTicks; tick++)
-                        e.Graphics.DrawLine(pen, tick * area.Width / (float)XAxis.NumberOfTicks, 0, tick * area.Width / (float)XAxis.NumberOfTicks, area.Height);
+                    foreach (var (_, fraction) in XAxis.Labels)
+                        e.Graphics.DrawLine(pen, fraction * (area.Width - 1), 0, fraction * (area.Width - 1), area.Height);
                     foreach (var (_, fraction) in YAxis.Labels)
                         e.Graphics.DrawLine(pen, 0, fraction * (area.Height - 1), area.Width, fraction * (area.Height - 1));
                 }

@@ -2,6 +2,8 @@ using System.Linq;
 using FileViewer.Models;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using FileViewer.Views;
@@ -34,6 +36,44 @@ namespace FileViewer.Tests
 
                 processor.ControllerModel.Threshold = -600;
                 Assert.All(processor.SpikeModel.NeuralSpikes, Assert.Empty);
+            }
+        }
+
+        /// <summary>
+        /// What an axis reads at a pixel along it, between the labels on either side.
+        /// </summary>
+        private static float Read(IEnumerable<(string Label, float Fraction)> labels, int length, float pixel)
+        {
+            var ticks = labels.Select(tick => (Value: float.Parse(tick.Label), At: tick.Fraction * (length - 1))).ToList();
+            var (before, after) = (ticks[ticks.FindLastIndex(tick => tick.At <= pixel)], ticks.First(tick => tick.At > pixel));
+            return before.Value + (pixel - before.At) / (after.At - before.At) * (after.Value - before.Value);
+        }
+
+        [Fact]
+        public void SpikeShapeAxesReadTheThresholdAndTheTroughInEveryCell()
+        {
+            var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "MouseLog16", 16, 1, Spikes);
+            var (form, processor) = TestRecordings.Open(files);
+            using (form)
+            {
+                form.Show();
+                var shapes = processor.Viewers.OfType<SpikeShapeViewer>().Single();
+                var file = Path.Combine(TestRecordings.NewFolder(), "shapes.png");
+                shapes.SaveSnapshot(file);
+                using (var bitmap = new Bitmap(file))
+                    foreach (var (channel, row, column) in new[] { (1, 0, 0), (6, 1, 1) })
+                    {
+                        var view = shapes.MainView.Bounds;
+                        var cell = new Rectangle(view.Left + column * view.Width / 4, view.Top + row * view.Height / 4, view.Width / 4, view.Height / 4);
+                        var threshold = Enumerable.Range(cell.Top, cell.Height).First(y => bitmap.GetPixel(cell.Left + 3, y).ToArgb() == Color.Red.ToArgb());
+                        Assert.InRange(Read(shapes.YAxis.Labels, view.Height, threshold - view.Top), -220, -180);
+
+                        var trough = (from x in Enumerable.Range(cell.Left, cell.Width) from y in Enumerable.Range(cell.Top, cell.Height)
+                                      where bitmap.GetPixel(x, y).ToArgb() == shapes.ColorList[channel - 1].ToArgb() orderby y descending select x).First();
+                        var spike = processor.SpikeModel.NeuralSpikes[channel - 1][0];
+                        var troughInS = (Array.IndexOf(spike.Waveform, spike.Waveform.Min()) - spike.CrossingIndex) / 32000f;
+                        Assert.InRange(Read(shapes.XAxis.Labels, view.Width, trough - view.Left), troughInS - 1e-4, troughInS + 1e-4);
+                    }
             }
         }
 
