@@ -44,10 +44,15 @@ namespace FileViewer.Tests
                 Assert.Equal(0.2 * 32000 * 2, BitConverter.ToInt32(header, 40));
                 Assert.False(play.Visible);
 
-                while (!play.Visible && clock.Elapsed.TotalSeconds < 5)
+                // The end is told from a pool thread, which a busy machine may start late; the loop
+                // sleeps so as not to keep the processor from it.
+                while (!play.Visible && clock.Elapsed.TotalSeconds < 30)
+                {
                     Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 Assert.True(play.Visible);
-                Assert.InRange(clock.Elapsed.TotalSeconds, 0.4, 5);
+                Assert.InRange(clock.Elapsed.TotalSeconds, 0.4, 30);
             }
         }
 
