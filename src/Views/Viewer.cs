@@ -123,16 +123,26 @@ namespace FileViewer.Views
         }
 
         /// <summary>
-        /// Labels each band of stacked plots with its name and range.
+        /// Labels each band of stacked plots with its name and range, leaving out a label that would run into one drawn before;
+        /// the names are drawn first.
         /// </summary>
         protected void DrawBandLabels(Graphics graphics, IList<string> names, IList<float> ranges)
         {
             var bandHeight = YAxisView.Height / (float)Math.Max(names.Count, 1);
+            var drawn = new List<(float Top, float Bottom)>();
+            void DrawLabel(string label, float top)
+            {
+                var bottom = top + graphics.MeasureString(label, SystemFonts.DefaultFont).Height;
+                if (drawn.Exists(other => top < other.Bottom && other.Top < bottom)) return;
+                graphics.DrawString(label, SystemFonts.DefaultFont, Brushes.Black, 2, top);
+                drawn.Add((top, bottom));
+            }
+            for (int band = 0; band < names.Count; band++)
+                DrawLabel(names[band], (band + 0.5f) * bandHeight - 6);
             for (int band = 0; band < names.Count; band++)
             {
-                graphics.DrawString(ranges[band].ToString("0.##"), SystemFonts.DefaultFont, Brushes.Black, 2, band * bandHeight);
-                graphics.DrawString(names[band], SystemFonts.DefaultFont, Brushes.Black, 2, (band + 0.5f) * bandHeight - 6);
-                graphics.DrawString((-ranges[band]).ToString("0.##"), SystemFonts.DefaultFont, Brushes.Black, 2, (band + 1) * bandHeight - 14);
+                DrawLabel(ranges[band].ToString("0.##"), band * bandHeight);
+                DrawLabel((-ranges[band]).ToString("0.##"), (band + 1) * bandHeight - 14);
                 graphics.DrawLine(Pens.Gray, 0, (band + 1) * bandHeight - 1, YAxisView.Width, (band + 1) * bandHeight - 1);
             }
         }

@@ -83,6 +83,29 @@ namespace FileViewer.Tests
         }
 
         [Fact]
+        public void BandLabelsLeaveOutRangesThatWouldOverlapKeepingTheNames()
+        {
+            int[] Labels(float range, int height)
+            {
+                using (var viewer = new MotionSensorViewer())
+                using (var bitmap = new Bitmap(60, height))
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    viewer.UpdateAccelerometerScale(range, 1);
+                    viewer.UpdateGyroscopeScale(range, 1);
+                    viewer.UpdateMagnetometerScale(range, 1);
+                    viewer.ClientSize = new Size(600, height + viewer.XAxisView.Height);
+                    graphics.Clear(Color.White);
+                    viewer.YAxisView_Paint(viewer.YAxisView, new PaintEventArgs(graphics, new Rectangle(Point.Empty, bitmap.Size)));
+                    return (from y in Enumerable.Range(0, height) from x in Enumerable.Range(0, 60) select bitmap.GetPixel(x, y).ToArgb()).ToArray();
+                }
+            }
+
+            Assert.Equal(Labels(2000, 60), Labels(100, 60));
+            Assert.NotEqual(Labels(2000, 300), Labels(100, 300));
+        }
+
+        [Fact]
         public void GridlinesSnapshotRestoreViewAndClosing()
         {
             var (form, processor) = OpenTenthOfASecond();
