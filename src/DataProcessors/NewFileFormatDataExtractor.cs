@@ -98,13 +98,16 @@ namespace FileViewer.DataProcessors
                 ushort[] shortValues = new ushort[bytesToAdd.Length / 2];
                 Buffer.BlockCopy(bytesToAdd, 0, shortValues, 0, bytesToAdd.Length);
 
-                // Reads the second ushort of the block, so it needs at least 4 data bytes or this
-                // throws.
-                var previousValue = BitConverter.ToUInt16(bytesToAdd, sizeof(ushort) * 1);
+                // Reads the second ushort of the block where it has at least 4 data bytes.
+                var previousValue = bytesToAdd.Length >= sizeof(ushort) * 2 ? BitConverter.ToUInt16(bytesToAdd, sizeof(ushort) * 1) : (ushort)0;
 
 
+                // A block without data has no fold for its header timestamp.
                 if (dataCountI == 0)
+                {
                     MessageBox.Show("Missing thermistor data");
+                    timeStampsToAdd.RemoveAt(timeStampsToAdd.Count - 1);
+                }
 
                 // One timestamp per fold: the header timestamp covers the first fold and each
                 // later fold is one period after it. Example: 32 bytes gives 4 folds, so 3 extra
@@ -310,8 +313,9 @@ namespace FileViewer.DataProcessors
             // when there is no data.
             var averageValue = dataToAdd.Count > 0 ? dataToAdd.Average() : 0;
 
-            // check if the start of the file in memory is still after the start of the view.
-            if (viewStartInMs > timeStampsToAdd.Max())
+            // check if the start of the file in memory is still after the start of the view, or
+            // no block in memory has data.
+            if (timeStampsToAdd.Count == 0 || viewStartInMs > timeStampsToAdd.Max())
             {
                 // we clear the entire data and fill it w/ zeros.
                 nullPoints = dataPointsInView;
@@ -529,7 +533,7 @@ namespace FileViewer.DataProcessors
 
             // Reinterprets the whole buffer as ints; trailing bytes past a multiple of 4 are not
             // copied.
-            Buffer.BlockCopy(multipleMagnetometerBytes, 0, RecordsAsInt32Array, 0, multipleMagnetometerBytes.Length);
+            Buffer.BlockCopy(multipleMagnetometerBytes, 0, RecordsAsInt32Array, 0, RecordsAsInt32Array.Length * SizeOfInt32Bytes);
 
 
             for (int sensor = 0; sensor < NumberOfSensors; sensor++)

@@ -73,10 +73,37 @@ namespace FileViewer.Tests
                 return Record("XXXX", new[] { 2 * i + 1, time, 10 }.Concat(Enumerable.Range(0, 90).Select(k => k % 9 == 0 ? time + k / 9 - fileStarts[0] : 0)).ToArray());
             }).ToArray();
 
-            var data = new DataProcessors.NewFileFormatDataExtractor().ExtractMultipleMagnetometerData(bytes, out var nullPoints, 8.5f, 0.1f, fileStarts, 1);
+            var extractor = new DataProcessors.NewFileFormatDataExtractor();
+            var data = extractor.ExtractMultipleMagnetometerData(bytes, out var nullPoints, 8.5f, 0.1f, fileStarts, 1);
 
             Assert.Equal(Enumerable.Range(8500, 100), data[0][0]);
             Assert.Equal(0, nullPoints);
+            // Bytes past the last multiple of 4 are left out.
+            Assert.Equal(data[0][0], extractor.ExtractMultipleMagnetometerData(bytes.Concat(new byte[1]).ToArray(), out nullPoints, 8.5f, 0.1f, fileStarts, 1)[0][0]);
+        }
+
+        [Fact]
+        public void SensorRecordsWithoutDataAddNoSampleToTheWindow()
+        {
+            var clock = (int)TestRecordings.StartOfClockInMs;
+            var extractor = new DataProcessors.NewFileFormatDataExtractor();
+            // Thermistor records at 0, 1 and 2 s, the one at 1 s without data; each code is 1000 plus its ms / 10.
+            byte[] Thermistor(int second, int folds) => Record("TTTT", 250, 8 * folds, clock + 1000 * second).Concat(
+                Enumerable.Range(0, 4 * folds).SelectMany(i => BitConverter.GetBytes((ushort)(1000 + (1000 * second + 250 * (i / 4)) / 10)))).ToArray();
+            var messages = new List<string>();
+            DataProcessors.ThermistorStructure thermistor;
+            using (TestRecordings.CloseMessageBoxes(messages.Add))
+                thermistor = extractor.ExtractThermistorData(Thermistor(0, 4).Concat(Thermistor(1, 0)).Concat(Thermistor(2, 4)).ToArray(), out _, 0.5f, 2, new[] { clock }, 0, false);
+
+            Assert.Single(messages);
+            Assert.Equal(new uint[] { 0, 0, 250, 1500, 1750, 2000, 2000 }, thermistor.timestamps);
+            Assert.Equal(new ushort[] { 1025, 1050, 1075, 1200, 1225, 1250, 1250 }, thermistor.thermistorData[0]);
+
+            // Altimeter records that all lack data leave the whole window empty.
+            var altimeter = Enumerable.Range(0, 50).SelectMany(i => Record("PPPP", 25, 0, clock + 40 * i, 0)).ToArray();
+            var altitude = extractor.ExtractAltimeterData(altimeter, out var nullPoints, 0, 1, new[] { clock }, 0, 40);
+            Assert.Equal(25, nullPoints);
+            Assert.All(altitude.altimeterData, Assert.Null);
         }
 
         private static T Control<T>(object owner, string name) =>
