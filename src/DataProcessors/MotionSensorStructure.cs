@@ -63,11 +63,11 @@ namespace FileViewer.DataProcessors
         private static int GetStartIndex(float startTimeInS, float startTimeOfDataInMs, float frequency, int numberOfAxes, int numDataPoints, int[] partitionSizes, List<int> timestamps, int msNeuralOffset)
         {
             // A leading empty partition with timestamp 0 is dropped so it does not count as the
-            // first timestamp.
+            // first timestamp; the caller's list is left as it is for the other sensors.
             if (timestamps[0] == 0 && partitionSizes[0] == 0)
             {
                 partitionSizes = SubArray<int>(partitionSizes, 1, partitionSizes.Length - 1);
-                timestamps.RemoveAt(0);
+                timestamps = timestamps.GetRange(1, timestamps.Count - 1);
             }
             float requestedTimeSinceFirstTimestampInMs = startTimeInS * 1000 - startTimeOfDataInMs;
 			// msNeuralOffset moves the requested time forward in ms before the fold is searched.
@@ -114,8 +114,9 @@ namespace FileViewer.DataProcessors
             // Multiplying and then dividing by numberOfAxes cancels, so this is round(span*freq),
             // at least 1, times axes.
             int length = Math.Max((int)Math.Round(timeSpanInS * frequency * numberOfAxes / numberOfAxes), 1) * numberOfAxes;
-            // Points by which the window runs past the end of the data, added as zeros.
-            nullPoints = Math.Max(0, startIndex + length - allData.Length);
+            // Points by which the window runs past the end of the data, added as zeros; the whole
+            // window when it starts past the end.
+            nullPoints = Math.Min(length, Math.Max(0, startIndex + length - allData.Length));
             List<short> subArray = new List<short>(allData.Length);
             if (startIndex >= allData.Length)
             {

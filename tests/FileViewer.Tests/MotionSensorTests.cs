@@ -8,8 +8,8 @@ namespace FileViewer.Tests
     public class MotionSensorTests
     {
         /// <summary>
-        /// A motion record every 10 ms: 10 accelerometer and gyroscope samples of 3 axes (x of the
-        /// accelerometer counts the ms), and the magnetometer samples due at its rate.
+        /// A motion record every 10 ms: 10 accelerometer and gyroscope samples of 3 axes (x of
+        /// each counts the ms), and the magnetometer samples due at its rate.
         /// </summary>
         private static List<(int Ms, short[] Words)> Records(int durationMs, double magnetometerHz, long clockStartMs)
         {
@@ -18,7 +18,7 @@ namespace FileViewer.Tests
             for (int ms = 0; ms + 10 <= durationMs; ms += 10)
             {
                 var accelerometer = Enumerable.Range(0, 10).SelectMany(i => new[] { (ms + i) % 30000, 500, -1000 });
-                var gyroscope = Enumerable.Range(0, 10).SelectMany(i => new[] { 100, 7, -100 });
+                var gyroscope = Enumerable.Range(0, 10).SelectMany(i => new[] { (ms + i) % 30000, 7, -100 });
                 var due = (int)((ms + 10) * magnetometerHz / 1000) - magnetometerDone;
                 magnetometerDone += due;
                 var magnetometer = Enumerable.Range(0, due).SelectMany(i => new[] { 300, -300, 150 });
@@ -68,6 +68,25 @@ namespace FileViewer.Tests
                 Assert.Equal(100, model.MagnetometerData[0].Length);
                 Assert.All(model.MagnetometerData[0], value => Assert.Equal(300, value));
             }
+        }
+
+        [Fact]
+        public void AnEmptyFirstRecordIsLeftOutOfEverySensorAndAWindowPastTheDataHoldsItsLengthOfZeros()
+        {
+            // The first record, at 0 ms, has no samples.
+            var records = Records(200, 1000, 0);
+            records[0] = (0, records[0].Words.Take(12).Select((word, i) => i >= 6 && i <= 8 ? (short)0 : word).ToArray());
+            var words = records.SelectMany(record => record.Words).ToArray();
+            var bytes = new byte[words.Length * 2];
+            Buffer.BlockCopy(words, 0, bytes, 0, bytes.Length);
+            var extractor = new DataProcessors.OldFileFormatDataExtractor();
+
+            var data = extractor.ExtractMotionSensorData(bytes, 0.05f, 0.1f, 0, 0);
+            Assert.Equal(data.AccelerometerData.Where((value, i) => i % 3 == 0), data.GyroscopeData.Where((value, i) => i % 3 == 0));
+
+            var past = extractor.ExtractMotionSensorData(bytes, 0.5f, 0.1f, 0, 0);
+            Assert.Equal(new short[300], past.AccelerometerData);
+            Assert.Equal(300, past.NullAccelerometerPoints);
         }
     }
 }
