@@ -48,6 +48,10 @@ namespace FileViewer.Audio
         public void PlayData(byte[] audioDataAsBytes, float frequency)
         {
             float requiredFrequency = frequency * PlaySpeed;
+            // A sound still playing is stopped without telling its end, and its player let go of.
+            UnsubscribeToSoundPlayerEvents();
+            ExtendedSoundPlayer?.Stop();
+            ExtendedSoundPlayer?.Dispose();
             WMS?.Dispose();
             // The previous stream is disposed before a new player is built on top of it.
             WMS = new WaveMemoryStream(audioDataAsBytes, (int)requiredFrequency, numberOfBitsPerSample, numberOfChannels);

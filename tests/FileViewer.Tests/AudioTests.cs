@@ -57,6 +57,23 @@ namespace FileViewer.Tests
         }
 
         [Fact]
+        public void PlayingAgainStopsTheSoundBeforeSoOnlyTheNewEndIsTold()
+        {
+            var player = new Audio.AudioPlayer();
+            var ends = 0;
+            player.OnSoundFinished += (sender, e) => System.Threading.Interlocked.Increment(ref ends);
+            player.PlayData(new byte[16000], 16000);
+            player.PlayData(new byte[1600], 16000);
+
+            // 0.5 s and then 0.05 s of sound: a first player left playing would tell its end 0.5 s in.
+            var clock = Stopwatch.StartNew();
+            while ((ends == 0 || clock.Elapsed.TotalSeconds < 1) && clock.Elapsed.TotalSeconds < 30)
+                System.Threading.Thread.Sleep(10);
+            Assert.Equal(1, ends);
+            player.DisposeResources();
+        }
+
+        [Fact]
         public void LoadingARecordingWithoutAudioDuringPlaybackLeavesNeitherAudioButton()
         {
             var files = TestRecordings.WriteOld(TestRecordings.NewFolder(), "AudioLog1", 1, 1, (n, column) => (short)(n % 1000));
