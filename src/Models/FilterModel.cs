@@ -370,6 +370,8 @@ namespace FileViewer.Models
             {
                 ImportFilterCollection(samplingFrequency, selectFileDialog.FileName);
             }
+
+            selectFileDialog.Dispose();
         }
         /// <summary>
         /// Imports the filter collection of the given XML file
