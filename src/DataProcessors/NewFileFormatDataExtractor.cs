@@ -142,16 +142,17 @@ namespace FileViewer.DataProcessors
             int dataPointsInView = (int)Math.Ceiling(timeSpanInS * samplingFrequency);
 
             var firstValuesInMemory = new List<float>(4);
-            // The first samples of each channel are captured only on the first call; later calls
-            // pass an empty list on.
-            if (!isFirstValueInitialized)
+            // The first samples of each channel are captured only on the first call, where it has
+            // data; later calls pass an empty list on.
+            if (!isFirstValueInitialized && thermistorData[0].Count > 0)
             {
                 for (int channel = 0; channel < 4; channel++)
                     firstValuesInMemory.Add(thermistorData[channel][0]);
             }
 
-            // check if the start of the file in memory is still after the start of the view.
-            if (viewStartInMs > timeStampsToAdd.Max())
+            // check if the start of the file in memory is still after the start of the view, or
+            // no block in memory has data.
+            if (timeStampsToAdd.Count == 0 || viewStartInMs > timeStampsToAdd.Max())
             {
                 // we clear the entire data and fill it w/ zeros.
                 nullPoints = dataPointsInView;
