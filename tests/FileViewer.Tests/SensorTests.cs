@@ -98,6 +98,8 @@ namespace FileViewer.Tests
             Assert.Single(messages);
             Assert.Equal(new uint[] { 0, 0, 250, 1500, 1750, 2000, 2000 }, thermistor.timestamps);
             Assert.Equal(new ushort[] { 1025, 1050, 1075, 1200, 1225, 1250, 1250 }, thermistor.thermistorData[0]);
+
+            // Thermistor records that all lack data leave the whole window empty, with no first values.
             int thermistorNullPoints;
             using (TestRecordings.CloseMessageBoxes(messages.Add))
                 thermistor = extractor.ExtractThermistorData(Thermistor(0, 0).Concat(Thermistor(1, 0)).ToArray(), out thermistorNullPoints, 0.5f, 2, new[] { clock }, 0, false);
