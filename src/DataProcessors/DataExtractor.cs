@@ -113,11 +113,10 @@ namespace FileViewer.DataProcessors
             // The bytes are reinterpreted as 16-bit values in machine byte order.
             Buffer.BlockCopy(motionSensorColumn, 0, shortMotionSensorColumn, 0, motionSensorColumn.Length);
 
-            var headerIdentifier = new short[2] { 13579, 24680 };
-            var dataIndices = new List<int>(1000);
+            var headerIdentifier = new short[] { ConstantValues.MotionSensor.ConstId1, ConstantValues.MotionSensor.ConstId2 };
             // Each block begins with the two-value marker, and the indices found are in shorts,
             // not bytes.
-            dataIndices = shortMotionSensorColumn.FindSubarray(headerIdentifier);
+            var dataIndices = shortMotionSensorColumn.FindSubarray(headerIdentifier);
             // A record cut off by the end of the data in memory is left out: its header or one of
             // its three sensors' data (start at offsets 2-4, count at 6-8) would run past the end.
             dataIndices.RemoveAll(index => index + ConstantValues.MotionSensor.TimestampOffset + 2 > shortMotionSensorColumn.Length
@@ -128,9 +127,9 @@ namespace FileViewer.DataProcessors
             var motionSensorStructure = new MotionSensorStructure(shortMotionSensorColumn, dataIndices);
             // The last argument is the short offset from a block start where that sensor's value
             // count is stored.
-            var accelerometerData = ExtractMotionSensorDataByType(shortMotionSensorColumn, dataIndices, motionSensorStructure.AccelerometerStart, 6);
-            var gyroscopeData = ExtractMotionSensorDataByType(shortMotionSensorColumn, dataIndices, motionSensorStructure.GyroscopeStart, 7);
-            var magnetometerData = ExtractMotionSensorDataByType(shortMotionSensorColumn, dataIndices, motionSensorStructure.MagnetometerStart, 8);
+            var accelerometerData = ExtractMotionSensorDataByType(shortMotionSensorColumn, dataIndices, motionSensorStructure.AccelerometerStart, ConstantValues.MotionSensor.NumberOfAccelerometerPointsOffset);
+            var gyroscopeData = ExtractMotionSensorDataByType(shortMotionSensorColumn, dataIndices, motionSensorStructure.GyroscopeStart, ConstantValues.MotionSensor.NumberOfGyroscopePointsOffset);
+            var magnetometerData = ExtractMotionSensorDataByType(shortMotionSensorColumn, dataIndices, motionSensorStructure.MagnetometerStart, ConstantValues.MotionSensor.NumberOfMagnetometerPointsOffset);
 
             var accelerometerCutOff = 0;
             var magnetometerCutOff = 0;
@@ -141,17 +140,17 @@ namespace FileViewer.DataProcessors
             var relevantDataIndices = dataIndices.ConvertAll(x => 2 * x);
             var motionDataTimestamps = ExtractMotionSensorTimestamps(motionSensorColumn, relevantDataIndices);
 
-            var partitionLengthsAccelerometer = GetPartitionSizes(shortMotionSensorColumn, dataIndices, offset: 6);
-            var partitionLengthsGyroscope = GetPartitionSizes(shortMotionSensorColumn, dataIndices, offset: 7);
-            var partitionLengthsMagnetometer = GetPartitionSizes(shortMotionSensorColumn, dataIndices, offset: 8);
+            var partitionLengthsAccelerometer = GetPartitionSizes(shortMotionSensorColumn, dataIndices, offset: ConstantValues.MotionSensor.NumberOfAccelerometerPointsOffset);
+            var partitionLengthsGyroscope = GetPartitionSizes(shortMotionSensorColumn, dataIndices, offset: ConstantValues.MotionSensor.NumberOfGyroscopePointsOffset);
+            var partitionLengthsMagnetometer = GetPartitionSizes(shortMotionSensorColumn, dataIndices, offset: ConstantValues.MotionSensor.NumberOfMagnetometerPointsOffset);
 
             // Motion timestamps are taken relative to the first neural timestamp, using the first
             // block's timestamp.
             var firstTimestamp = firstNeuralTimestamp - motionDataTimestamps[0];
 
-            var accelerometerDataTrunc = MotionSensorRawData.GetDataInView(accelerometerData, startTimeInS, startTimeOfDataInMs, firstTimestamp, timeSpanInS, 1000f, motionDataTimestamps, partitionLengthsAccelerometer, ref accelerometerCutOff, 3);
-            magnetometerData = MotionSensorRawData.GetDataInView(magnetometerData, startTimeInS, startTimeOfDataInMs, firstTimestamp, timeSpanInS, GetMagnetometerFrequency(), motionDataTimestamps, partitionLengthsMagnetometer, ref magnetometerCutOff, 3);
-            gyroscopeData = MotionSensorRawData.GetDataInView(gyroscopeData, startTimeInS, startTimeOfDataInMs, firstTimestamp, timeSpanInS, 1000f, motionDataTimestamps, partitionLengthsGyroscope, ref gyroscopeCutOff, 3);
+            var accelerometerDataTrunc = MotionSensorRawData.GetDataInView(accelerometerData, startTimeInS, startTimeOfDataInMs, firstTimestamp, timeSpanInS, 1000f, motionDataTimestamps, partitionLengthsAccelerometer, ref accelerometerCutOff, ConstantValues.MotionSensor.NumberOfAxes);
+            magnetometerData = MotionSensorRawData.GetDataInView(magnetometerData, startTimeInS, startTimeOfDataInMs, firstTimestamp, timeSpanInS, GetMagnetometerFrequency(), motionDataTimestamps, partitionLengthsMagnetometer, ref magnetometerCutOff, ConstantValues.MotionSensor.NumberOfAxes);
+            gyroscopeData = MotionSensorRawData.GetDataInView(gyroscopeData, startTimeInS, startTimeOfDataInMs, firstTimestamp, timeSpanInS, 1000f, motionDataTimestamps, partitionLengthsGyroscope, ref gyroscopeCutOff, ConstantValues.MotionSensor.NumberOfAxes);
 
             return new MotionSensorRawData(accelerometerDataTrunc, magnetometerData, gyroscopeData, accelerometerCutOff, magnetometerCutOff, gyroscopeCutOff);
         }
@@ -171,7 +170,7 @@ namespace FileViewer.DataProcessors
         {
             var motionSensorDataTimestamps = new List<int>(dataIndices.Count);
             for (int i = 0; i < dataIndices.Count; i++)
-                motionSensorDataTimestamps.Add(BitConverter.ToInt32(motionSensorData, dataIndices[i] + 20) / 16);
+                motionSensorDataTimestamps.Add(BitConverter.ToInt32(motionSensorData, dataIndices[i] + 20) / ConstantValues.TimeStampDivisionFactor);
             return motionSensorDataTimestamps;
         }
 

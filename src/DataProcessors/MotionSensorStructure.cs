@@ -20,9 +20,9 @@ namespace FileViewer.DataProcessors
 
         public MotionSensorStructure(short[] motionSensorData, List<int> blockStartIndices)
         {
-            this.AccelerometerStart = motionSensorData[blockStartIndices[0] + 2];
-            this.GyroscopeStart     = motionSensorData[blockStartIndices[0] + 3];
-            this.MagnetometerStart  = motionSensorData[blockStartIndices[0] + 4];
+            this.AccelerometerStart = motionSensorData[blockStartIndices[0] + ConstantValues.MotionSensor.AccelerometerPartitionStartOffset];
+            this.GyroscopeStart     = motionSensorData[blockStartIndices[0] + ConstantValues.MotionSensor.GyroscopePartitionStartOffset];
+            this.MagnetometerStart  = motionSensorData[blockStartIndices[0] + ConstantValues.MotionSensor.MagnetometerPartitionStartOffset];
         }
     }
 
@@ -77,19 +77,19 @@ namespace FileViewer.DataProcessors
             int firstTimestamp = timestamps[0];
             // Timestamps below the first one are taken to have wrapped past midnight, so a day is
             // added to keep them ascending.
-            timestamps = timestamps.ConvertAll(x => ((x >= firstTimestamp) ? x : (x = x + ConstantValues.MotionSensor.NumberOfMsInDay)));
+            timestamps = timestamps.ConvertAll(x => ((x >= firstTimestamp) ? x : x + ConstantValues.MotionSensor.NumberOfMsInDay));
             for (int i = 0; i < timestamps.Count; i++)
             {
                 if (timestamps[i] - firstTimestamp > requestedTimeSinceFirstTimestampInMs)
                     break;
                 lastFoldToAdd = i;
             }
-            // index1 counts the samples in all full folds before the chosen one; index2 is the
-            // offset within it, rounded to whole samples times axes. Example: 1 kHz, 3 axes, 12 ms
-            // in gives 36.
-            int index1 = partitionSizes.SubArray(0, lastFoldToAdd).Sum();
-            int index2 = (int) Math.Round((requestedTimeSinceFirstTimestampInMs - (timestamps[lastFoldToAdd] - timestamps[0])) * frequency / 1000f) * numberOfAxes;
-            return index1 + index2;
+            // samplesBeforeFold counts the samples in all full folds before the chosen one;
+            // samplesIntoFold is the offset within it, rounded to whole samples times axes.
+            // Example: 1 kHz, 3 axes, 12 ms in gives 36.
+            int samplesBeforeFold = partitionSizes.SubArray(0, lastFoldToAdd).Sum();
+            int samplesIntoFold = (int) Math.Round((requestedTimeSinceFirstTimestampInMs - (timestamps[lastFoldToAdd] - timestamps[0])) * frequency / 1000f) * numberOfAxes;
+            return samplesBeforeFold + samplesIntoFold;
         }
 
         /// <summary>
