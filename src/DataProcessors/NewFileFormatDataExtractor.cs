@@ -79,8 +79,8 @@ namespace FileViewer.DataProcessors
             float samplingFrequency = 1000f / periodMsInt;
 
             var timeStampsToAdd = new List<uint>(blockStartIndices.Count);
-            var thermistorData = new List<List<ushort>>(4);
-            for (int i = 0; i < 4; i++)
+            var thermistorData = new List<List<ushort>>(NewFileFormat.Thermistor.NumberOfSensors);
+            for (int i = 0; i < NewFileFormat.Thermistor.NumberOfSensors; i++)
                 thermistorData.Add(new List<ushort>(thermistorBytes.Length));
 
             for (int blockIdx = 0; blockIdx < blockStartIndices.Count; blockIdx++)
@@ -93,17 +93,13 @@ namespace FileViewer.DataProcessors
 
                 // Data count is in bytes, not samples; four channels of ushort make one 8-byte
                 // fold.
-                var dataCountI = BitConverter.ToUInt32(thermistorBytes, blockStartIndices[blockIdx] + NewFileFormat.Thermistor.DataCountPosition);
-                var bytesToAdd = SubArray(thermistorBytes, blockStartIndices[blockIdx] + NewFileFormat.Thermistor.ThermistorDataPosition, (int)dataCountI);
+                var dataCount = BitConverter.ToUInt32(thermistorBytes, blockStartIndices[blockIdx] + NewFileFormat.Thermistor.DataCountPosition);
+                var bytesToAdd = SubArray(thermistorBytes, blockStartIndices[blockIdx] + NewFileFormat.Thermistor.ThermistorDataPosition, (int)dataCount);
                 ushort[] shortValues = new ushort[bytesToAdd.Length / 2];
                 Buffer.BlockCopy(bytesToAdd, 0, shortValues, 0, bytesToAdd.Length);
 
-                // Reads the second ushort of the block where it has at least 4 data bytes.
-                var previousValue = bytesToAdd.Length >= sizeof(ushort) * 2 ? BitConverter.ToUInt16(bytesToAdd, sizeof(ushort) * 1) : (ushort)0;
-
-
                 // A block without data has no fold for its header timestamp.
-                if (dataCountI == 0)
+                if (dataCount == 0)
                 {
                     MessageBox.Show("Missing thermistor data");
                     timeStampsToAdd.RemoveAt(timeStampsToAdd.Count - 1);
@@ -112,7 +108,7 @@ namespace FileViewer.DataProcessors
                 // One timestamp per fold: the header timestamp covers the first fold and each
                 // later fold is one period after it. Example: 32 bytes gives 4 folds, so 3 extra
                 // timestamps.
-                uint nfolds = dataCountI / (sizeof(ushort) * 4);
+                uint nfolds = dataCount / (sizeof(ushort) * NewFileFormat.Thermistor.NumberOfSensors);
 
                 // adding timeStamp to list till
                 for (int i = 1; i < nfolds; i++)
@@ -127,8 +123,8 @@ namespace FileViewer.DataProcessors
                 for (int shortIdx = 0; shortIdx < shortValues.Length; shortIdx++)
                 {
 
-                    var tempCode = shortIdx % 4;
-                    thermistorData[tempCode].Add(shortValues[shortIdx]);
+                    var channel = shortIdx % NewFileFormat.Thermistor.NumberOfSensors;
+                    thermistorData[channel].Add(shortValues[shortIdx]);
 
                 }
 
@@ -141,12 +137,12 @@ namespace FileViewer.DataProcessors
 
             int dataPointsInView = (int)Math.Ceiling(timeSpanInS * samplingFrequency);
 
-            var firstValuesInMemory = new List<float>(4);
+            var firstValuesInMemory = new List<float>(NewFileFormat.Thermistor.NumberOfSensors);
             // The first samples of each channel are captured only on the first call, where it has
             // data; later calls pass an empty list on.
             if (!isFirstValueInitialized && thermistorData[0].Count > 0)
             {
-                for (int channel = 0; channel < 4; channel++)
+                for (int channel = 0; channel < NewFileFormat.Thermistor.NumberOfSensors; channel++)
                     firstValuesInMemory.Add(thermistorData[channel][0]);
             }
 
@@ -165,14 +161,14 @@ namespace FileViewer.DataProcessors
 
                 while (timestamps.Max() < timeSpanInS * 1000)      // ms
                 {
-                    timestamps.Add((uint)Math.Round((double)timestamps[timestamps.Count - 1] + (periodMsInt)));
+                    timestamps.Add(timestamps[timestamps.Count - 1] + periodMsInt);
                 }
 
                 timestamps.Add(viewEndInMs - viewStartInMs);
 
-                var data = new List<List<ushort>>(4);
+                var data = new List<List<ushort>>(NewFileFormat.Thermistor.NumberOfSensors);
 
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < NewFileFormat.Thermistor.NumberOfSensors; i++)
                 {
                     for (int timeIdx = 0; timeIdx < timestamps.Count; timeIdx++)
                     {
@@ -195,9 +191,9 @@ namespace FileViewer.DataProcessors
                 // so the plot starts at the left edge.
                 var endIdx = timeStampsToAdd.FindIndex(x => x > viewStartInMs);
 
-                var dataLists = new List<List<ushort>>(4);
+                var dataLists = new List<List<ushort>>(NewFileFormat.Thermistor.NumberOfSensors);
 
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < NewFileFormat.Thermistor.NumberOfSensors; i++)
                     dataLists.Add(new List<ushort>(dataPointsInView));
 
                 List<uint> sampleTimestamps = new List<uint>(dataPointsInView);
@@ -209,7 +205,7 @@ namespace FileViewer.DataProcessors
 
                 sampleTimestamps.Add(0);
 
-                for (int channel = 0; channel < 4; channel++)
+                for (int channel = 0; channel < NewFileFormat.Thermistor.NumberOfSensors; channel++)
                 {
                     dataLists[channel].Add(thermistorData[channel][idx]);
                     // Takes everything from that sample to the end of the data; no closing point
@@ -240,7 +236,7 @@ namespace FileViewer.DataProcessors
                 var viewEndIdx = timeStampsToAdd.FindIndex(x => x > (viewStartInMs + timeSpanInS * 1000f));
 
                 // using ToArray and SubArray because it is significantly faster
-                for (int channel = 0; channel < 4; channel++)
+                for (int channel = 0; channel < NewFileFormat.Thermistor.NumberOfSensors; channel++)
                 {
                     dataLists.Add(new List<ushort>(dataPointsInView));
                     dataLists[channel].Add(thermistorData[channel][idx]);
@@ -327,7 +323,7 @@ namespace FileViewer.DataProcessors
 
                 while (timestamps.Max() < timeSpanInS * 1000)      // ms
                 {
-                    timestamps.Add((uint)Math.Round((double)timestamps[timestamps.Count - 1] + (blockPeriod)));
+                    timestamps.Add(timestamps[timestamps.Count - 1] + blockPeriod);
                 }
 
                 timestamps.Add(viewEndInMs - viewStartInMs);
@@ -479,12 +475,12 @@ namespace FileViewer.DataProcessors
         /// Each block's timestamp should equal the previous block's timestamp plus its own record
         /// count, i.e. consecutive 1 ms samples. Returns 1 at the first mismatch, otherwise 0.
         /// </summary>
-        public int CheckMultipleMagnetometerTimestamps(List<(int sampleTimestamp, int blockNr)> timeStamps)
+        public int CheckMultipleMagnetometerTimestamps(List<(int sampleTimestamp, int recordCount)> timeStamps)
         {
             var numberOfInvalidTimestamp = 0;
             for (int i = 0; i < timeStamps.Count - 1; i++)
             {
-                if (timeStamps[i + 1].sampleTimestamp - timeStamps[i + 1].blockNr != timeStamps[i].sampleTimestamp)
+                if (timeStamps[i + 1].sampleTimestamp - timeStamps[i + 1].recordCount != timeStamps[i].sampleTimestamp)
                 {
                     numberOfInvalidTimestamp = 1;
                     break;
@@ -497,20 +493,18 @@ namespace FileViewer.DataProcessors
         /// Reads a (timestamp, record count) pair per block; both values are used in the continuity
         /// check.
         /// </summary>
-        public List<(int sampleTimestamp, int blockNr)> GetMultipleMagnetometerTimestamps(byte[] multipleMagnetometerBytes, List<int> blockStarts)
+        public List<(int sampleTimestamp, int recordCount)> GetMultipleMagnetometerTimestamps(byte[] multipleMagnetometerBytes, List<int> blockStarts)
         {
-            var timestamps = new List<(int sampleTimestamp, int blockNr)>(1000); // Count our some small number
+            var timestamps = new List<(int sampleTimestamp, int recordCount)>(1000); // Count our some small number
             int timestampOffset = NewFileFormat.MultipleMagnetometer.TimeStampIdx;
-            int blockNumberoffset = NewFileFormat.MultipleMagnetometer.NumberOfRecordsIdx;
-            var blockNumber = 0;
+            int recordCountOffset = NewFileFormat.MultipleMagnetometer.NumberOfRecordsIdx;
+            var recordCount = 0;
 
             for (int blockIndex = 0; blockIndex < blockStarts.Count; blockIndex++)
             {
-                // Read at NumberOfRecordsIdx, so blockNr holds the record count rather than the
-                // block number.
-                blockNumber = BitConverter.ToInt32(multipleMagnetometerBytes, blockStarts[blockIndex] + blockNumberoffset);
+                recordCount = BitConverter.ToInt32(multipleMagnetometerBytes, blockStarts[blockIndex] + recordCountOffset);
                 int timestamp = BitConverter.ToInt32(multipleMagnetometerBytes, blockStarts[blockIndex] + timestampOffset);
-                timestamps.Add((timestamp, blockNumber));
+                timestamps.Add((timestamp, recordCount));
             }
 
             return timestamps;
@@ -524,8 +518,6 @@ namespace FileViewer.DataProcessors
         {
             int blockDataCountPosition = NewFileFormat.MultipleMagnetometer.NumberOfRecordsIdx;
             int firstRecordPosition = NewFileFormat.MultipleMagnetometer.HeaderSizeInBytes;
-            int NumberOfSensors = NewFileFormat.MultipleMagnetometer.NumberOfSensors;
-            int NumberOfAxes = NewFileFormat.MultipleMagnetometer.NumberOfAxes;
             int SizeOfInt32Bytes = 4;
 
             List<List<List<int>>> result = new List<List<List<int>>>(NewFileFormat.MultipleMagnetometer.NumberOfSensors);
@@ -537,10 +529,10 @@ namespace FileViewer.DataProcessors
             Buffer.BlockCopy(multipleMagnetometerBytes, 0, RecordsAsInt32Array, 0, RecordsAsInt32Array.Length * SizeOfInt32Bytes);
 
 
-            for (int sensor = 0; sensor < NumberOfSensors; sensor++)
+            for (int sensor = 0; sensor < NewFileFormat.MultipleMagnetometer.NumberOfSensors; sensor++)
             {
                 var sensorData = new List<List<int>>(RecordsAsInt32Array.Length);
-                for (int axis = 0; axis < NumberOfAxes; axis++)
+                for (int axis = 0; axis < NewFileFormat.MultipleMagnetometer.NumberOfAxes; axis++)
                 {
                     var perAxisAllData = new List<int>();
                     for (int blockIndex = 0; blockIndex < blockStarts.Count; blockIndex++)
@@ -548,13 +540,13 @@ namespace FileViewer.DataProcessors
                         var blockDataCount = BitConverter.ToInt32(SubArray(multipleMagnetometerBytes, blockStarts[blockIndex], NewFileFormat.MultipleMagnetometer.HeaderSizeInBytes), blockDataCountPosition);
                         // Records are 9 ints each (3 sensors by 3 axes), so one axis's value sits
                         // at sensor*3+axis, with a stride of 9 between records.
-                        var startIndexInRecordsArray = blockStarts[blockIndex] / SizeOfInt32Bytes + firstRecordPositionInInt + sensor * NumberOfAxes + axis;
+                        var startIndexInRecordsArray = blockStarts[blockIndex] / SizeOfInt32Bytes + firstRecordPositionInInt + sensor * NewFileFormat.MultipleMagnetometer.NumberOfAxes + axis;
 
                         // reading data for this block.
                         for (int index = 0; index < blockDataCount; index++)
                         {
                             perAxisAllData.Add(RecordsAsInt32Array[startIndexInRecordsArray]);
-                            startIndexInRecordsArray += NumberOfSensors * NumberOfAxes;
+                            startIndexInRecordsArray += NewFileFormat.MultipleMagnetometer.NumberOfSensors * NewFileFormat.MultipleMagnetometer.NumberOfAxes;
                         }
                     }
 
