@@ -1,3 +1,4 @@
+using FileViewer.Constants;
 using FileViewer.FileParser;
 using FileViewer.Models;
 using System;
@@ -124,14 +125,14 @@ namespace FileViewer.DataProcessors
             var fileSizesInBytes = new int[FileIndicesToRead.Count];
             for (int i = 0; i < FileIndicesToRead.Count; i++)
             {
-                // Every file but the last is taken to be exactly 16777216 bytes (16 MiB). Only the
+                // Every file but the last is taken to be exactly ConstantValues.FileSize bytes (16 MiB). Only the
                 // new format records the size of the final file.
                 if (FileIndicesToRead[i] < FileCollectionAttributes.DataFiles.Length - 1) //Currently should never be > length (first or last)
-                    fileSizesInBytes[i] = 16777216;
+                    fileSizesInBytes[i] = ConstantValues.FileSize;
                 else if (FileCollectionAttributes is NewFileCollectionAttributes fileCollection)
                     fileSizesInBytes[i] = fileCollection.FinalFileSizeBytes;
                 else
-                    fileSizesInBytes[i] = 16777216;
+                    fileSizesInBytes[i] = ConstantValues.FileSize;
             }
 
             BytesInMemory = new byte[fileSizesInBytes.Sum()];

@@ -1,5 +1,5 @@
+using FileViewer.Constants;
 using FileViewer.DataProcessors;
-using FileViewer.Models;
 using System;
 using System.Collections.Generic;
 
@@ -73,15 +73,15 @@ namespace FileViewer.Models
         /// </summary>
         private float ConvertAltimeterToMeters(float thisAltimeterValue)
         {
-            return (((thisAltimeterValue / 40.96f) - 101325) / -11.5f);
+            return (((thisAltimeterValue / NewFileFormat.Altimeter.CountsPerPa) - NewFileFormat.Altimeter.AtmosphericPressureSeaLevel) / NewFileFormat.Altimeter.PaPerM);
         }
         /// <summary>
         /// This does not reset IsMeanInitialized, so AverageAltimeterValue keeps the value from the
         /// first conversion.
         /// </summary>
-        public void SetData(AltimeterStructure amStruct, int nullPoints)
+        public void SetData(AltimeterStructure altimeterStructure, int nullPoints)
         {
-            AltimeterDataStruct = amStruct;
+            AltimeterDataStruct = altimeterStructure;
             NumberOfNullPoints = nullPoints;
         }
 
