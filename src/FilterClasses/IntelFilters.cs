@@ -23,10 +23,10 @@ namespace FileViewer.FilterClasses
         public void Dispose()
         {
             // Only the buffer is freed, because the state pointer points into it.
-            if (ptrIIRFilterState != (IntPtr)0)
+            if (ptrIIRFilterState != IntPtr.Zero)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pBuf);
-                ptrIIRFilterState = (IntPtr)0;
+                ptrIIRFilterState = IntPtr.Zero;
                 GC.SuppressFinalize(this);
             }
         }
@@ -42,7 +42,7 @@ namespace FileViewer.FilterClasses
         {
             // Setting up again releases the buffer from the previous setup before a new one is
             // allocated.
-            if (ptrIIRFilterState != (IntPtr)0)
+            if (ptrIIRFilterState != IntPtr.Zero)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pBuf);
             }
@@ -136,9 +136,8 @@ namespace FileViewer.FilterClasses
                 fixed (float* filtered_p = filteredData)
                 {
                     IppStatus status = sp.ippsIIR_32f(source_p, filtered_p, nNeuralData, pState);
-                    // This status text is never shown. Only the two statuses listed are handled,
-                    // and any other status is passed over without a message.
-                    string myFilterError = core.ippGetStatusString(status);
+                    // Only the two statuses listed are handled, and any other status is passed
+                    // over without a message.
                     switch (status)
                     {                    
                         case IppStatus.ippStsScaleRangeErr: // Internal filter error
