@@ -143,7 +143,7 @@ namespace FileViewer.Models
             MultipleFilterPresenter.ApplyMultipleFilters += MultipleFilterPresenter_ApplyMultipleFilters;
         }
         /// <summary>
-        /// Event handler for ApplyMultipleFilters. Updates selected filters and raises event to apply filk
+        /// Event handler for ApplyMultipleFilters. Updates selected filters and raises event to apply filters
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -406,7 +406,7 @@ namespace FileViewer.Models
 
                                 //If a filter already contains the same name then add characters to make it unique
                                 if (FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0)
-                                    tempName = FiltersAvailable.FindIndex(x => x.FilterName == tempName) >= 0 ? tempName + "1" : tempName;
+                                    tempName += "1";
 
                                 // The last character is replaced by 2, 3 and so on until the
                                 // name is unique. Example: "Low" becomes "Low1", then "Low2".
@@ -445,12 +445,12 @@ namespace FileViewer.Models
                                 break;
                             case "Order":
                                 string orderString = reader.ReadString();
-                                int tempOrderA;
+                                int tempOrder;
 
-                                if (int.TryParse(orderString, out tempOrderA))
+                                if (int.TryParse(orderString, out tempOrder))
                                 {
                                     // Only even orders from 2 to 12 are accepted.
-                                    switch(tempOrderA)
+                                    switch(tempOrder)
                                     {
                                         case 2:
                                         case 4:
@@ -458,7 +458,7 @@ namespace FileViewer.Models
                                         case 8:
                                         case 10:
                                         case 12:
-                                            order = tempOrderA;
+                                            order = tempOrder;
                                             break;
                                         default:
                                             InvalidFilterMessage(filterName, orderString, "Order");
@@ -474,8 +474,8 @@ namespace FileViewer.Models
                                 break;
                             case "Cutoff_frequency":
                                 string cutoffFreqString = reader.ReadString();
-                                double tempCutoffB;
-                                bool nextTry = double.TryParse(cutoffFreqString, out tempCutoffB);
+                                double tempCutoff;
+                                bool isNumber = double.TryParse(cutoffFreqString, out tempCutoff);
 
                                 // Cutoff checks depend on the pass type read earlier in the
                                 // element, so Filter_pass_type must come before
@@ -485,8 +485,8 @@ namespace FileViewer.Models
                                 {
                                     case FilterPassType.LowPass:
                                         // Low and high pass allow from 1 Hz up to 80% of Nyquist.
-                                        if (nextTry && tempCutoffB >= HighPassMinimumCutoff && tempCutoffB <= MaximumPercentOfNyquist * samplingFrequency / 2)
-                                            cutoffFrequency = tempCutoffB;
+                                        if (isNumber && tempCutoff >= HighPassMinimumCutoff && tempCutoff <= MaximumPercentOfNyquist * samplingFrequency / 2)
+                                            cutoffFrequency = tempCutoff;
                                         else
                                         {
                                             InvalidFilterMessage(filterName, cutoffFreqString, "Cutoff frequency");
@@ -494,8 +494,8 @@ namespace FileViewer.Models
                                         }
                                         break;
                                     case FilterPassType.HighPass:
-                                        if (nextTry && tempCutoffB >= HighPassMinimumCutoff && tempCutoffB <= MaximumPercentOfNyquist * samplingFrequency / 2)
-                                            cutoffFrequency = tempCutoffB;
+                                        if (isNumber && tempCutoff >= HighPassMinimumCutoff && tempCutoff <= MaximumPercentOfNyquist * samplingFrequency / 2)
+                                            cutoffFrequency = tempCutoff;
                                         else
                                         {
                                             InvalidFilterMessage(filterName, cutoffFreqString, "Cutoff frequency");
@@ -507,10 +507,10 @@ namespace FileViewer.Models
                             case "Center_frequency":
                                 string centerFreqString = reader.ReadString();
                                 double tempCenter;
-                                nextTry = double.TryParse(centerFreqString, out tempCenter);
+                                isNumber = double.TryParse(centerFreqString, out tempCenter);
                                 if (filterPassType == FilterPassType.BandPass || filterPassType == FilterPassType.BandStop)
                                 {
-                                    if (nextTry && tempCenter >= HighPassMinimumCutoff 
+                                    if (isNumber && tempCenter >= HighPassMinimumCutoff 
                                         && tempCenter <= MaximumPercentOfNyquist * samplingFrequency / 2)
                                         centerFrequency = tempCenter;
                                     else
@@ -523,14 +523,14 @@ namespace FileViewer.Models
                             case "Bandwidth":
                                 string bandwidthString = reader.ReadString();
                                 double tempBandwidth;
-                                nextTry = double.TryParse(bandwidthString, out tempBandwidth);
+                                isNumber = double.TryParse(bandwidthString, out tempBandwidth);
                                 if (filterPassType == FilterPassType.BandPass || filterPassType == FilterPassType.BandStop)
                                 {
                                     // The whole band must lie within 1 Hz and the Nyquist
                                     // limit, using the centre frequency read before it.
                                     // Example: centre 100 and bandwidth 50 need 75 >= 1 and
                                     // 125 <= 0.4 * fs.
-                                    if (nextTry && tempBandwidth > 0 && centerFrequency - tempBandwidth / 2 >= HighPassMinimumCutoff
+                                    if (isNumber && tempBandwidth > 0 && centerFrequency - tempBandwidth / 2 >= HighPassMinimumCutoff
                                         && centerFrequency + tempBandwidth / 2 <= MaximumPercentOfNyquist * samplingFrequency / 2)
 
                                         bandwidth = tempBandwidth;
@@ -544,10 +544,10 @@ namespace FileViewer.Models
                             case "Passband_Ripple":
                                 string passbandrippleString = reader.ReadString();
                                 double tempPassband;
-                                nextTry = double.TryParse(passbandrippleString, out tempPassband);
+                                isNumber = double.TryParse(passbandrippleString, out tempPassband);
                                 if (filterType == FilterType.ChebyshevI || filterType == FilterType.Elliptic)
                                 {
-                                    if (nextTry && tempPassband > 0)
+                                    if (isNumber && tempPassband > 0)
                                         passbandripple = tempPassband;
                                     else
                                     {
@@ -559,10 +559,10 @@ namespace FileViewer.Models
                             case "Stopband_Attenuation":
                                 string stopbandatString = reader.ReadString();
                                 double tempStop;
-                                nextTry = double.TryParse(stopbandatString, out tempStop);
+                                isNumber = double.TryParse(stopbandatString, out tempStop);
                                 if (filterType == FilterType.ChebyshevII)
                                 {
-                                    if (nextTry && tempStop > 0)
+                                    if (isNumber && tempStop > 0)
                                         stopbandattenuation = tempStop;
                                     else
                                     {
@@ -574,10 +574,10 @@ namespace FileViewer.Models
                             case "Roll_off":
                                 string rolloffString = reader.ReadString();
                                 double tempRolloff;
-                                nextTry = double.TryParse(rolloffString, out tempRolloff);
+                                isNumber = double.TryParse(rolloffString, out tempRolloff);
                                 // Roll off is checked for every filter type, not only
                                 // Elliptic.
-                                if (nextTry)
+                                if (isNumber)
                                 {
                                         rolloff = tempRolloff;
                                 }
