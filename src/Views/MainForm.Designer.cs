@@ -283,35 +283,35 @@ namespace FileViewer.Views
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(97, 22);
             this.toolStripMenuItem2.Text = "1";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.PlaySpeekChanged_Click);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.PlaySpeedChanged_Click);
             // 
             // toolStripMenuItem3
             // 
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(97, 22);
             this.toolStripMenuItem3.Text = "1/2";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.PlaySpeekChanged_Click);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.PlaySpeedChanged_Click);
             // 
             // xToolStripMenuItem
             // 
             this.xToolStripMenuItem.Name = "xToolStripMenuItem";
             this.xToolStripMenuItem.Size = new System.Drawing.Size(97, 22);
             this.xToolStripMenuItem.Text = "1/4";
-            this.xToolStripMenuItem.Click += new System.EventHandler(this.PlaySpeekChanged_Click);
+            this.xToolStripMenuItem.Click += new System.EventHandler(this.PlaySpeedChanged_Click);
             // 
             // xToolStripMenuItem1
             // 
             this.xToolStripMenuItem1.Name = "xToolStripMenuItem1";
             this.xToolStripMenuItem1.Size = new System.Drawing.Size(97, 22);
             this.xToolStripMenuItem1.Text = "1/8";
-            this.xToolStripMenuItem1.Click += new System.EventHandler(this.PlaySpeekChanged_Click);
+            this.xToolStripMenuItem1.Click += new System.EventHandler(this.PlaySpeedChanged_Click);
             // 
             // xToolStripMenuItem2
             // 
             this.xToolStripMenuItem2.Name = "xToolStripMenuItem2";
             this.xToolStripMenuItem2.Size = new System.Drawing.Size(97, 22);
             this.xToolStripMenuItem2.Text = "1/16";
-            this.xToolStripMenuItem2.Click += new System.EventHandler(this.PlaySpeekChanged_Click);
+            this.xToolStripMenuItem2.Click += new System.EventHandler(this.PlaySpeedChanged_Click);
             // 
             // filtersToolStripMenuItem2
             // 

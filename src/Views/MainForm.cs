@@ -392,7 +392,7 @@ namespace FileViewer.Views
             this.toolStrip_StopAudioInView.Visible = false;
             StopAudioInView?.Invoke(this, e);
         }
-        private void PlaySpeekChanged_Click(object sender, EventArgs e)
+        private void PlaySpeedChanged_Click(object sender, EventArgs e)
         {
             // The cast assumes this handler is wired only to play speed menu items; any other
             // sender throws InvalidCastException.

@@ -31,7 +31,7 @@ namespace FileViewer.Tests
                 controller.AudioScaleIndex = controller.AudioScaleOptions.IndexOf(4m);
                 Assert.Equal(32768 / 4, processor.Viewers.OfType<AudioViewer>().Single().YAxis.MaxValue);
                 var playSpeed = (ToolStripMenuItem)Member(form, "playSpeedToolStripMenuItem");
-                Click(form, "PlaySpeekChanged_Click", playSpeed.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "1/2"));
+                Click(form, "PlaySpeedChanged_Click", playSpeed.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "1/2"));
                 var play = (ToolStripButton)Member(form, "toolStrip_PlayAudioInView");
                 var clock = Stopwatch.StartNew();
                 Click(form, "toolStrip_PlayAudioInView_Click", play);
