@@ -98,8 +98,7 @@ namespace FileViewer.Audio
             // The RIFF chunk size counts everything after its own 8 bytes: 4 for "WAVE", 24 for
             // the fmt chunk and 8 for the data chunk header, which is 36, plus the sample bytes.
             // For 1000 sample bytes it is 1036.
-            var tempLength = 36 + length;
-            BinaryWriterHeader.Write(tempLength);
+            BinaryWriterHeader.Write(36 + length);
             BinaryWriterHeader.Write(new[] { 'W', 'A', 'V', 'E', 'f', 'm', 't', ' ' });
             // The fmt chunk size is 16 for the PCM layout written below.
             BinaryWriterHeader.Write(16);

@@ -8,7 +8,7 @@ namespace FileViewer.Models
         /// <summary>
         /// Entries are nullable so that gaps in the recording can be drawn as breaks.
         /// </summary>
-        System.Nullable<float>[] DataToPlot { get; set; }
+        float?[] DataToPlot { get; set; }
 
         int NumberOfNullPoints { get; set; }
 

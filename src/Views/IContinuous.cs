@@ -30,7 +30,7 @@ namespace FileViewer.Views
         /// Places a channel y axis using heights and offsets as percentages of the view height.
         /// </summary>
         void SetYAxis(
-            FileViewer.ViewerTools.YAxisChannels yAxis,
+            YAxisChannels yAxis,
             int yMinusXOriginalViewHeight,
             float heightInPercent,
             float offsetInPercent,
