@@ -125,8 +125,8 @@ namespace FileViewer.DataProcessors
             var fileSizesInBytes = new int[FileIndicesToRead.Count];
             for (int i = 0; i < FileIndicesToRead.Count; i++)
             {
-                // Every file but the last is taken to be exactly ConstantValues.FileSize bytes (16 MiB). Only the
-                // new format records the size of the final file.
+                // Every file but the last is taken to be exactly ConstantValues.FileSize bytes
+                // (16 MiB). Only the new format records the size of the final file.
                 if (FileIndicesToRead[i] < FileCollectionAttributes.DataFiles.Length - 1) //Currently should never be > length (first or last)
                     fileSizesInBytes[i] = ConstantValues.FileSize;
                 else if (FileCollectionAttributes is NewFileCollectionAttributes fileCollection)
